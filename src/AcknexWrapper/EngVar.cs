@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace AcknexWrapper {
+	public static partial class EngVar {
+
+		// Set status to "on" with one flag
+		private const int ON_AS_FLAG = 1 << 10;
+	}
+}

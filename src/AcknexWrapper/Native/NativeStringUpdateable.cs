@@ -1,0 +1,119 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace AcknexWrapper.Native
+{
+    /// <summary>
+    /// Owns an unmanaged NativeSTRING struct plus a separate char buffer that update() swaps out.
+    /// </summary>
+    public class NativeStringUpdateable
+    {
+		public PANEL getPanelValue()
+		{
+			return panel;
+		}
+
+		public int getTypeValue()
+		{
+			return type;
+		}
+
+		public int getNumberValue()
+		{
+			return number;
+		}
+
+		/// <summary>
+		/// Despite the name, this sets the panel, type and number rather than testing them.
+		/// </summary>
+		public void isAttachedToPanel(PANEL panel, int type, int number)
+		{
+			this.panel = panel;
+			this.type = type;
+			this.number = number;
+		}
+
+		public IntPtr getIntPtr()
+		{
+			return pointerToNativeStringStruct;
+		}
+
+		private IntPtr charPointer = IntPtr.Zero;
+		private IntPtr pointerToNativeStringStruct = IntPtr.Zero;
+		private IntPtr pointerToNativeStringStructCharPointer = IntPtr.Zero;
+
+		private StringGet stringGet = null;
+		private StringSet stringSet = null;
+		private bool userPriority = false;
+
+		private PANEL panel = null;
+		private int type = 0;
+		private int number = 0;
+
+		public NativeStringUpdateable(StringGet stringGet, StringSet stringSet, bool userPriority)
+		{
+			this.stringGet = stringGet;
+			this.stringSet = stringSet;
+			this.userPriority = userPriority;
+
+			if(stringGet == null && stringSet == null) {
+				throw new Exception("at least one of StringGet or StringSet has to be passed");
+			}
+
+			// Only the chars field of the struct is ever written; every other field keeps whatever
+			// AllocHGlobal left there.
+			pointerToNativeStringStruct = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(NativeSTRING)));
+			// Address of the chars field, used so the buffer pointer can be swapped without
+			// rewriting the whole struct.
+			pointerToNativeStringStructCharPointer = (IntPtr)(pointerToNativeStringStruct + (int)Marshal.OffsetOf(typeof(NativeSTRING), "chars"));
+			// The starting buffer is not stored into the struct; only updateStringGet links a
+			// buffer into chars.
+			charPointer = Conversion.getIntPtrForString("test");
+
+			update();
+		}
+
+		private void updateStringSet()
+		{
+			if(stringSet != null) {
+				// This reads charPointer, the last buffer made here, not the chars field of the
+				// struct, so text that native code writes into the struct is not seen.
+				stringSet(Conversion.getStringFromIntPtr(charPointer));
+			}
+		}
+
+		private void updateStringGet()
+		{
+			if(stringGet != null) {
+				// The old buffer is freed before the new one is made, so native code must not hold
+				// the previous chars pointer.
+				Marshal.FreeHGlobal(charPointer);
+				charPointer = Conversion.getIntPtrForString(stringGet());
+				Conversion.setIntPtrFromIntPtr(pointerToNativeStringStructCharPointer, charPointer);
+			}
+		}
+
+		public void update()
+		{
+			// The order here follows the same rule as NativeIntUpdateable.update: with
+			// userPriority the managed getter runs first.
+			if(userPriority) {
+				updateStringGet();
+				updateStringSet();
+			}
+			else {
+				updateStringSet();
+				updateStringGet();
+			}
+		}
+
+		/// <summary>
+		/// Both the char buffer and the struct are freed.
+		/// </summary>
+		~NativeStringUpdateable()
+		{
+			Marshal.FreeHGlobal(charPointer);
+			Marshal.FreeHGlobal(pointerToNativeStringStruct);
+		}
+    }
+}
