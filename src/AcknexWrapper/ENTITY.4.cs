@@ -1,7 +1,6 @@
 using System;
 using AcknexWrapper;
 using AcknexWrapper.Native;
-using AcknexWrapper.WED;
 
 namespace AcknexWrapper
 {

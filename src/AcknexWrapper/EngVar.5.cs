@@ -1,5 +1,5 @@
 using AcknexWrapper.Native;
-using Scheduler;
+using static AcknexWrapper.Scheduler;
 
 namespace AcknexWrapper
 {

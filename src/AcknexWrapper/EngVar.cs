@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 
 namespace AcknexWrapper {
 	public static partial class EngVar {

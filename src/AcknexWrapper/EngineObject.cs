@@ -48,7 +48,7 @@ namespace AcknexWrapper
 
         public override int GetHashCode()
         {
-            return (int)EngineObjectPointer;
+            return EngineObjectPointer.GetHashCode();
         }
 
         public static bool operator ==(EngineObject a, EngineObject b)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using AcknexWrapper;
 using AcknexWrapper.Native;
-using YED.Library;
 
 namespace AcknexWrapper
 {

@@ -2,7 +2,7 @@ using AcknexWrapper.Native;
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using Scheduler;
+using static AcknexWrapper.Scheduler;
 
 namespace AcknexWrapper
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using AcknexWrapper.Native;
 using System.Runtime.InteropServices;
-using AcknexWrapper.Interfaces;
 namespace AcknexWrapper
 {
     /// <summary>

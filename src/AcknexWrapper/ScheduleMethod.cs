@@ -54,5 +54,7 @@ namespace AcknexWrapper
         //instant execution of an event:
         public static ScheduleMethod executeEventVoid(EventVoid eventVoid) { return new AcknexWrapper.ScheduleMethod(eventVoid); }
         public static ScheduleMethod executeEventObject(EventObject eventObject, Object parameter) { return new AcknexWrapper.ScheduleMethod(eventObject, parameter); }
+        //"yield return null" waits one frame; any other event is executed:
+        public static implicit operator ScheduleMethod(EventVoid eventVoid) { return eventVoid == null ? ScheduleMethod.waitForFrames(1) : ScheduleMethod.executeEventVoid(eventVoid); }
     }
 }

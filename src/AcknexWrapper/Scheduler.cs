@@ -734,7 +734,7 @@ namespace AcknexWrapper
 		/// </summary>
 		private class CustomAddedFunction : ScheduleListElement
 		{
-			EventVoid EventVoidReferenceStorage;
+			internal EventVoid EventVoidReferenceStorage;
 			
 			public CustomAddedFunction(EventVoid MethodToSchedule) : base(MethodToSchedule().GetEnumerator(), 0)
 			{
@@ -756,6 +756,31 @@ namespace AcknexWrapper
 					NextSchedule = Scheduler.ScheduleElementToDouble(Current, null, this);
 				}
 			}
+		}
+
+		/// <summary>
+		/// Counts the routines started with AddEventVoid from the given function that are still
+		/// scheduled or about to be.
+		/// </summary>
+		public static int proc_status(EventVoid function)
+		{
+			HashSet<ScheduleListElement> running = new HashSet<ScheduleListElement>();
+			foreach (LinkedList<ScheduleListElement> list in new[] { EarliestScheduleList, EarlyScheduleList, NormalScheduleList, LateScheduleList, LatestScheduleList,
+			         EarliestAddToScheduleList, EarlyAddToScheduleList, NormalAddToScheduleList, LateAddToScheduleList, LatestAddToScheduleList }) {
+				running.UnionWith(list);
+			}
+			foreach (LinkedList<ScheduleListElement> list in new[] { EarliestDeleteFromScheduleList, EarlyDeleteFromScheduleList, NormalDeleteFromScheduleList, LateDeleteFromScheduleList, LatestDeleteFromScheduleList }) {
+				running.ExceptWith(list);
+			}
+			int count = 0;
+			foreach (ScheduleListElement element in running) {
+				CustomAddedFunction customAddedFunction = element as CustomAddedFunction;
+				if (customAddedFunction != null && customAddedFunction.EventVoidReferenceStorage.Method == function.Method
+				    && customAddedFunction.EventVoidReferenceStorage.Target == function.Target) {
+					count++;
+				}
+			}
+			return count;
 		}
 
 		/// <summary>

@@ -12,12 +12,12 @@ namespace AcknexWrapper
 		protected override void initializePointers()
 		{
 			// Offsets come from the NativeVector6 layout, which must match the native struct.
-			pointerVar1 = (IntPtr)((int)EngineObjectPointer + (int)Marshal.OffsetOf(typeof(NativeVector6), "var1"));
-			pointerVar2 = (IntPtr)((int)EngineObjectPointer + (int)Marshal.OffsetOf(typeof(NativeVector6), "var2"));
-			pointerVar3 = (IntPtr)((int)EngineObjectPointer + (int)Marshal.OffsetOf(typeof(NativeVector6), "var3"));
-			pointerVar4 = (IntPtr)((int)EngineObjectPointer + (int)Marshal.OffsetOf(typeof(NativeVector6), "var4"));
-			pointerVar5 = (IntPtr)((int)EngineObjectPointer + (int)Marshal.OffsetOf(typeof(NativeVector6), "var5"));
-			pointerVar6 = (IntPtr)((int)EngineObjectPointer + (int)Marshal.OffsetOf(typeof(NativeVector6), "var6"));
+			pointerVar1 = IntPtr.Add(EngineObjectPointer, (int)Marshal.OffsetOf(typeof(NativeVector6), "var1"));
+			pointerVar2 = IntPtr.Add(EngineObjectPointer, (int)Marshal.OffsetOf(typeof(NativeVector6), "var2"));
+			pointerVar3 = IntPtr.Add(EngineObjectPointer, (int)Marshal.OffsetOf(typeof(NativeVector6), "var3"));
+			pointerVar4 = IntPtr.Add(EngineObjectPointer, (int)Marshal.OffsetOf(typeof(NativeVector6), "var4"));
+			pointerVar5 = IntPtr.Add(EngineObjectPointer, (int)Marshal.OffsetOf(typeof(NativeVector6), "var5"));
+			pointerVar6 = IntPtr.Add(EngineObjectPointer, (int)Marshal.OffsetOf(typeof(NativeVector6), "var6"));
 		}
 		private IntPtr pointerVar1 = IntPtr.Zero;
 		private IntPtr pointerVar2 = IntPtr.Zero;

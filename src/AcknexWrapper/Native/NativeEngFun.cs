@@ -401,6 +401,71 @@ namespace AcknexWrapper.Native
         internal static extern int c_scan(IntPtr param0, IntPtr param1, IntPtr param2, int param3);
         [DllImport("acknex.dll", CallingConvention = CallingConvention.Cdecl)]
         internal static extern int c_trace(IntPtr param0, IntPtr param1, int param2);
+        /// <summary>
+        /// c_ignore takes a 0-terminated list of groups; one import per list length.
+        /// </summary>
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18, int group19);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18, int group19, int group20);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18, int group19, int group20, int group21);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18, int group19, int group20, int group21, int group22);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18, int group19, int group20, int group21, int group22, int group23);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18, int group19, int group20, int group21, int group22, int group23, int group24);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18, int group19, int group20, int group21, int group22, int group23, int group24, int group25);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18, int group19, int group20, int group21, int group22, int group23, int group24, int group25, int group26);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18, int group19, int group20, int group21, int group22, int group23, int group24, int group25, int group26, int group27);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18, int group19, int group20, int group21, int group22, int group23, int group24, int group25, int group26, int group27, int group28);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18, int group19, int group20, int group21, int group22, int group23, int group24, int group25, int group26, int group27, int group28, int group29);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18, int group19, int group20, int group21, int group22, int group23, int group24, int group25, int group26, int group27, int group28, int group29, int group30);
+        [DllImport("acknex.dll", EntryPoint = "c_ignore", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern int c_ignore(int group1, int group2, int group3, int group4, int group5, int group6, int group7, int group8, int group9, int group10, int group11, int group12, int group13, int group14, int group15, int group16, int group17, int group18, int group19, int group20, int group21, int group22, int group23, int group24, int group25, int group26, int group27, int group28, int group29, int group30, int group31);
         [DllImport("acknex.dll", CallingConvention = CallingConvention.Cdecl)]
         internal static extern int c_move(IntPtr param0, IntPtr param1, IntPtr param2, int param3);
         [DllImport("acknex.dll", CallingConvention = CallingConvention.Cdecl)]
