@@ -5,11 +5,8 @@ using System.Media;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using AcknexEditor.YED;
 using AcknexWrapper;
-using HexEngine;
 
-using Msg = VRPGText.MessageBox;
 using o = System.Object;
 
 
@@ -36,7 +33,7 @@ namespace VRPGText {
 
 			// Controls are only updated through BeginInvoke, which queues each change on the UI
 			// thread. Every assignment below may therefore run after this method has moved on.
-			selectedEntity.BeginInvoke(new Action(delegate() { selectedEntity.Text = tempEntity.material.pictureName; }));
+			selectedEntity.BeginInvoke(new Action(dn));
 
 			if(tempEntity.OVERLAY == true)
 				entityOverlay.BeginInvoke(new Action(delegate() { entityOverlay.Checked = true; }));

@@ -52,7 +52,7 @@ namespace VRPGText
             }
             // The checkbox is refreshed through BeginInvoke because scheduled methods run on the
             // engine side, not the UI thread. It runs even when nothing is selected.
-            entityBright.BeginInvoke(new Action(refreshEntityBright));
+            entityBright.BeginInvoke(new Action(fd));
 
             yield break;
         }
@@ -92,7 +92,7 @@ namespace VRPGText
                     }
                 }
             }
-            entityShadow.BeginInvoke(new Action(refreshEntityShadow));
+            entityShadow.BeginInvoke(new Action(fe));
 
             yield break;
         }
@@ -136,7 +136,7 @@ namespace VRPGText
                         // If the engine throws while creating the model, the list selection
                         // handler is queued again and this routine ends without clearing
                         // modelCreate or refreshing the model list.
-                        Scheduler.AddEventVoid(new EventVoid(listBox1_SelectedIndex));
+                        Scheduler.AddEventVoid(new EventVoid(changeFlyingEntityModelMethod));
                         yield break;
                     }
                     modelCreate = false;
@@ -164,13 +164,13 @@ namespace VRPGText
                     }
                     catch (AccessViolationException)
                     {
-                        Scheduler.AddEventVoid(new EventVoid(listBox1_SelectedIndex));
+                        Scheduler.AddEventVoid(new EventVoid(changeFlyingEntityModelMethod));
                         yield break;
                     }
                     modelCreate = false;
                 }
             }
-            listBox1.BeginInvoke(new Action(refreshModelList));
+            listBox1.BeginInvoke(new Action(ff));
         }
 
         //scheduled method to embed the engine window and set the video size

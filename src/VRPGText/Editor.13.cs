@@ -7,7 +7,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using AcknexWrapper;
-using AcknexWrapper.EXPOSE;
 using System.Collections;
 using System.Linq.Expressions;
 
@@ -16,7 +15,7 @@ namespace VRPGText
 	public partial class Editor : Form
 	{
 		[SchedulerMethod]
-		private IEnumerable<ScheduleMethod> adjustSkyLevel()
+		public IEnumerable<ScheduleMethod> adjustSkyLevel()
 		{
 			// Adds the shared sky offset to every sky tube and copies the resulting height into
 			// the map data, so it is saved with the map.
@@ -66,19 +65,19 @@ namespace VRPGText
 			{
 				// Panels are refreshed through BeginInvoke because this routine runs on the
 				// scheduler, not on the UI thread.
-				Fog.BeginInvoke(new Action(refreshFogPanel));
+				Fog.BeginInvoke(new Action(fg));
 			}
 			if (Editor_Sky.Visible == true)
 			{
-				Editor_Sky.BeginInvoke(new Action(refreshSkyPanel));
+				Editor_Sky.BeginInvoke(new Action(fh));
 			}
 			if (Sunlight.Visible == true)
 			{
-				Sunlight.BeginInvoke(new Action(refreshSunlightPanel));
+				Sunlight.BeginInvoke(new Action(fi));
 			}
 			if (EntityPosition.Visible == true)
 			{
-				EntityPosition.BeginInvoke(new Action(refreshEntityPositionPanel));
+				EntityPosition.BeginInvoke(new Action(fj));
 			}
 			if (Editor_Speed.Visible == true)
 			{
@@ -227,37 +226,37 @@ namespace VRPGText
 					tempTile = placeholder;
 					if (placeholder.tileType == 1)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Tile.mdl", new Vector(placeholder.position.x + 0, placeholder.position.y + 0, placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Tile.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
 					else if (placeholder.tileType == 2)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\TileFlat.mdl", new Vector(placeholder.position.x + 0, placeholder.position.y + 0, placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\TileFlat.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
 					else if (placeholder.tileType == 3)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Cylinder.mdl", new Vector(placeholder.position.x + 0, placeholder.position.y + 0, placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Cylinder.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
 					else if (placeholder.tileType == 4)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\FlatCylinder.mdl", new Vector(placeholder.position.x + 0, placeholder.position.y + 0, placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\FlatCylinder.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
 					else if (placeholder.tileType == 5)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\StepFlat.mdl", new Vector(placeholder.position.x + 0, placeholder.position.y + 0, placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\StepFlat.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
 					else if (placeholder.tileType == 6)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\StepFlat.mdl", new Vector(placeholder.position.x + 0, placeholder.position.y + 0, placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\StepFlat.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
 					else if (placeholder.tileType == 7)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Obstacle.mdl", new Vector(placeholder.position.x + 0, placeholder.position.y + 0, placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Obstacle.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
 				}
@@ -265,15 +264,15 @@ namespace VRPGText
 				foreach (Editor_Entity currentEnt in current_Map_Object.entityList)
 				{
 					Editor_Entity placeholder = currentEnt;
-					// tempEnt is read by the click_and_move_Load event of the created entity, so
+					// tempEnt is read by the LoadMapEntity event of the created entity, so
 					// it has to point at the current record first.
 					tempEnt = placeholder;
 					// A missing model file is reported and skipped; the rest of the map keeps
 					// loading.
 					if (File.Exists(yed_Ptr.returnPath() + @"\Models\" + tempEnt.model))
 					{
-						tempEntity = ENTITY.ent_create(tempEnt.model, new Vector(placeholder.position.x + 0, placeholder.position.y + 0, placeholder.position.z),
-						new EventIntPtr(click_and_move_Load));
+						tempEntity = ENTITY.ent_create(tempEnt.model, new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
+						new EventIntPtr(LoadMapEntity));
 					}
 					else
 					{
@@ -282,7 +281,7 @@ namespace VRPGText
 				}
 				currentMap = mapToChoose;
 
-				BeginInvoke(new Action(refreshMapInfo));
+				BeginInvoke(new Action(fm));
 				// The camera starts 1000 units up, looking straight down (tilt -90).
 				EngVar.camera.x = 0;
 				EngVar.camera.y = 0;
@@ -369,8 +368,8 @@ namespace VRPGText
 					foreach (Editor_Grid gridLine in current_Map_Object.gridLine)
 					{
 						Editor_Grid placeholder = gridLine;
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\TileFlat.mdl", new Vector(placeholder.position.x + 0, placeholder.position.y + 0, 0),
-						new EventIntPtr(ground_Entity));
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\TileFlat.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, 0),
+						new EventIntPtr(create_tempGround));
 					}
 				}
 				loadProcess++;
@@ -383,7 +382,7 @@ namespace VRPGText
 				// Waits five frames so the new entities settle before focus returns to the form.
 				yield return ScheduleMethod.wait(5);
 				current_Map_Object.ground = true;
-				button3.BeginInvoke(new Action(focusAfterLoad));
+				button3.BeginInvoke(new Action(fn));
 				yield return ScheduleMethod.wait(1);
 				break;
 			}
@@ -448,7 +447,7 @@ namespace VRPGText
 				}
 			}
 
-			entity_Player.BeginInvoke(new Action(afterPlayerToggle));
+			entity_Player.BeginInvoke(new Action(fo));
 			yield break;
 		}
 
@@ -498,7 +497,7 @@ namespace VRPGText
 					}
 				}
 			}
-			ent_WavingGras_checkBox.BeginInvoke(new Action(afterGrasToggle));
+			ent_WavingGras_checkBox.BeginInvoke(new Action(fp));
 			yield break;
 		}
 	}

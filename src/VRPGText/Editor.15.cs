@@ -6,20 +6,16 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using AcknexWrapper.DrawingObjects;
-using Microsoft.DirectX.Direct3D;
-using VRPGEngine.Classes;
 using MessageBox = System.Windows.Forms.MessageBox;
 using AcknexWrapper;
-using Mouse = AcknexWrapper.Mouse;
 using Vector = AcknexWrapper.Vector;
+using Color = System.Drawing.Color;
 using File = System.IO.File;
 
 namespace VRPGText
 {
     public partial class Editor : Form
     {
-        private delegate void EmbedWindowDelegate();
 
         /// <summary>
         /// Cdecl matches the calling convention of the native function this delegate is bound to.
@@ -63,7 +59,7 @@ namespace VRPGText
                         // The undo record is popped only when a matching entity is found. With no
                         // match, the same record stays at the end of the list.
                         blockUndoList.RemoveAt(blockUndoList.Count - 1);
-                        undo_button.BeginInvoke(new Action(() => undo_button.BackColor = SaveProgressLabel.BackColor));
+                        undo_button.BeginInvoke(new Action(() => undo_button.BackColor = SystemColors.Control));
                         // The entity is hidden, purged and removed in that order. The outer break
                         // then ends the scan after one match.
                         EngVar.you.INVISIBLE = true;
@@ -112,7 +108,7 @@ namespace VRPGText
                 EngVar.you = ENTITY.ent_next(EngVar.you);
             }
 
-            entityUndo_button.BeginInvoke(new Action(() =>  entityUndo_button.BackColor = SaveProgressLabel.BackColor));
+            entityUndo_button.BeginInvoke(new Action(() =>  entityUndo_button.BackColor = SystemColors.Control));
         }
 
         private IEnumerable<ScheduleMethod> UndoingTile()
@@ -127,35 +123,35 @@ namespace VRPGText
             // its record is still popped below.
             if (tempTile.tileType == 1)
             {
-                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "Tile.mdl", new Vector(tempTile.position.x, tempTile.position.y, tempTile.position.z), block_Mode_Recreate);
+                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "Tile.mdl", new Vector((double)tempTile.position.x, (double)tempTile.position.y, (double)tempTile.position.z), block_Mode_Recreate);
             }
             else if (tempTile.tileType == 2)
             {
-                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "TileFlat.mdl", new Vector(tempTile.position.x, tempTile.position.y, tempTile.position.z), block_Mode_Recreate);
+                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "TileFlat.mdl", new Vector((double)tempTile.position.x, (double)tempTile.position.y, (double)tempTile.position.z), block_Mode_Recreate);
             }
             else if (tempTile.tileType == 3)
             {
-                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "Cylinder.mdl", new Vector(tempTile.position.x, tempTile.position.y, tempTile.position.z), block_Mode_Recreate);
+                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "Cylinder.mdl", new Vector((double)tempTile.position.x, (double)tempTile.position.y, (double)tempTile.position.z), block_Mode_Recreate);
             }
             else if (tempTile.tileType == 4)
             {
-                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "FlatCylinder.mdl", new Vector(tempTile.position.x, tempTile.position.y, tempTile.position.z), block_Mode_Recreate);
+                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "FlatCylinder.mdl", new Vector((double)tempTile.position.x, (double)tempTile.position.y, (double)tempTile.position.z), block_Mode_Recreate);
             }
             else if (tempTile.tileType == 5)
             {
-                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "StepFlat.mdl", new Vector(tempTile.position.x, tempTile.position.y, tempTile.position.z), block_Mode_Recreate);
+                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "StepFlat.mdl", new Vector((double)tempTile.position.x, (double)tempTile.position.y, (double)tempTile.position.z), block_Mode_Recreate);
             }
             else if (tempTile.tileType == 6)
             {
-                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "StepFlat.mdl", new Vector(tempTile.position.x, tempTile.position.y, tempTile.position.z), block_Mode_Recreate);
+                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "StepFlat.mdl", new Vector((double)tempTile.position.x, (double)tempTile.position.y, (double)tempTile.position.z), block_Mode_Recreate);
             }
             else if (tempTile.tileType == 7)
             {
-                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "Obstacle.mdl", new Vector(tempTile.position.x, tempTile.position.y, tempTile.position.z), block_Mode_Recreate);
+                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "Obstacle.mdl", new Vector((double)tempTile.position.x, (double)tempTile.position.y, (double)tempTile.position.z), block_Mode_Recreate);
             }
 
             blockUndoList.RemoveAt(blockUndoList.Count - 1);
-            undo_button.BeginInvoke(new Action(() => undo_button.BackColor = SaveProgressLabel.BackColor));
+            undo_button.BeginInvoke(new Action(() => undo_button.BackColor = SystemColors.Control));
         }
 
         private IEnumerable<ScheduleMethod> EntFlags()

@@ -20,7 +20,7 @@ namespace VRPGText
         public String skyTexture = "";
         public Editor_Object current_Map_Object = null;
         public List<AcknexWrapper.ENTITY> entityList = new List<AcknexWrapper.ENTITY>();
-        public List<Editor_Map> mapList = new List<Editor_Map>();
+        public List<Editor_Object> mapList = new List<Editor_Object>();
         ymap ymapObject = new ymap();
         yed yedMainObject = new yed();
         public List<string> allMaps = new List<string>();
@@ -165,7 +165,7 @@ namespace VRPGText
 
 
 
-                this.blockMode = false;
+                blockMode = false;
                 flatCylinderTile.Checked = false;
                 CylinderTile.Checked = false;
                 flatCubeTile.Checked = false;
@@ -173,7 +173,7 @@ namespace VRPGText
                 EditMode.Visible = true;
                 EntityMode.Visible = false;
                 BlockMo.Visible = false;
-                this.blockMode = false;
+                blockMode = false;
                 Editor_Speed_Values = new Editor_Speed_Values();
                 Editor_Speed = new Editor_Speed(Editor_Speed_Values, this);
                 this.Editor_Sky = new Editor_Sky(yed_Ptr);
@@ -550,7 +550,7 @@ namespace VRPGText
             if (VRPGText.Editor_Input.InputBox("Map Creation", "Designation:", ref call) == DialogResult.OK)
             {
                 mapTree.Nodes.Add(call + ".ymp");
-                this.mapList.Add(new Editor_Map(call));
+                this.mapList.Add(new Editor_Object(call, ""));
                 System.IO.File.Copy(@yed_Ptr.returnPath() + "\\Maps\\" + "Templates\\" + "EMPTY.wmb", call + ".wmb");
                 System.IO.File.Copy(@yed_Ptr.returnPath() + "\\Maps\\" + "Templates\\" + "EMPTY.wmp", call + ".wmp");
                 System.IO.File.Copy(@yed_Ptr.returnPath() + "\\Maps\\" + "Templates\\" + "EMPTY.wmp", call + ".$$m");
@@ -697,7 +697,7 @@ namespace VRPGText
             // The checkbox stays disabled until the scheduled job has applied the flag, so a
             // second click cannot queue a conflicting change.
             entityTranslucent.Enabled = false;
-            Scheduler.AddEventVoidThreadSafe(entityTranslucent_Scheduling);
+            Scheduler.AddEventVoidThreadSafe(checkTranslucent);
         }
         private void sunlightToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -735,7 +735,7 @@ namespace VRPGText
         private void entityOverlay_CheckedChanged(object sender, EventArgs e)
         {
             entityOverlay.Enabled = false;
-            Scheduler.AddEventVoidThreadSafe(entityOverlay_Scheduling);
+            Scheduler.AddEventVoidThreadSafe(checkOverlay);
         }
         private void button1_Click_2(object sender, EventArgs e)
         {
@@ -798,17 +798,17 @@ namespace VRPGText
         private void entityPassable_CheckedChanged(object sender, EventArgs e)
         {
             entityPassable.Enabled = false;
-            Scheduler.AddEventVoidThreadSafe(entityPassable_Scheduling);
+            Scheduler.AddEventVoidThreadSafe(checkPassable);
         }
         private void entityBright_CheckedChanged(object sender, EventArgs e)
         {
             entityBright.Enabled = false;
-            Scheduler.AddEventVoidThreadSafe(entityBright_Scheduling);
+            Scheduler.AddEventVoidThreadSafe(entityBrightMethod);
         }
         private void entityShadow_CheckedChanged(object sender, EventArgs e)
         {
             entityShadow.Enabled = false;
-            Scheduler.AddEventVoid(entitiyShadow_Scheduling);
+            Scheduler.AddEventVoid(entityShadowMethod);
         }
         private void fogToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -8,6 +8,7 @@ using System.IO.Compression;
 using System.IO;
 using System.Xml.Serialization;
 using System.Drawing;
+using Color = System.Drawing.Color;
 using System.Security.Cryptography;
 using VRPGText;
 
@@ -25,6 +26,7 @@ namespace VRPGText
 	public partial class Editor : Form
 	{
 
+#if OTHER_ENGINE_API
 		private void closeMapEditorToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			Scheduler.AddEventVoidThreadSafe(testload);
@@ -41,6 +43,7 @@ namespace VRPGText
 
 
 		}
+#endif
 
 		private void editModeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
@@ -60,15 +63,15 @@ namespace VRPGText
 			if (!EntityMode.Visible)
 			{
 				if (tempEntity != null)
-					Scheduler.AddEventVoid(resetTempEntity);
+					Scheduler.AddEventVoid(deselectTempEntityMethod);
 
 				if (flyingEntity != null)
-					Scheduler.AddEventVoid(removeFlyingEntity);
+					Scheduler.AddEventVoid(removeFlyingEntityMethod);
 
 				flyingEntity = tempEntity;
 
 				if (listBox1.SelectedIndex > -1)
-					Scheduler.AddEventVoid(listBox1_SelectedIndex);
+					Scheduler.AddEventVoid(changeFlyingEntityModelMethod);
 
 				listBox1.Enabled = false;
 
@@ -142,6 +145,7 @@ namespace VRPGText
 		/// the preview tiles from the mouse position, the wheel height and the move up/down
 		/// checkboxes.
 		/// </summary>
+#if OTHER_ENGINE_API
 		private IEnumerable<ScheduleMethod> blockModeFlying()
 		{
 			while (true)
@@ -516,10 +520,11 @@ namespace VRPGText
 				my_3d.tilt = camera.tilt;
 			}
 		}
+#endif
 
 		private void blockModeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Scheduler.AddEventVoid(resetTempEntity);
+			Scheduler.AddEventVoid(deselectTempEntityMethod);
 			Place_Mode_checkBox.Checked = false;
 			Place_Mode_checkBox.Checked = false;
 			EditMode.Visible = false;
@@ -829,6 +834,7 @@ namespace VRPGText
 		/// Waits, yielding every frame, until modelUpdate is set, and only then queues removal of
 		/// any flying entity.
 		/// </summary>
+#if OTHER_ENGINE_API
 		public IEnumerable<ScheduleMethod> listBox1_SelectedIndex()
 		{
 
@@ -843,6 +849,7 @@ namespace VRPGText
 			if (flyingEntity != null) Scheduler.AddEventVoid(new EventVoid(removeFlyingEntity));
 
 		}
+#endif
 
 		private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -850,7 +857,7 @@ namespace VRPGText
 			{
 				listBox1.Enabled = false;
 				modelToChoose = listBox1.Text;
-				Scheduler.AddEventVoidThreadSafe(listBox1_SelectedIndex);
+				Scheduler.AddEventVoidThreadSafe(changeFlyingEntityModelMethod);
 				if (Place_Mode_checkBox.Checked)
 				{
 
@@ -924,6 +931,7 @@ namespace VRPGText
 
 		}
 
+#if OTHER_ENGINE_API
 		private void FlatCylinder_Resize(object sender, EventArgs e)
 		{
 			if (initialize_Engine) Scheduler.AddEventVoid(changeSize);
@@ -951,6 +959,7 @@ namespace VRPGText
 
 			}
 		}
+#endif
 
 		/// <summary>
 		/// Four cases are handled, keyed on whether place mode is checked and whether an entity is
@@ -970,7 +979,7 @@ namespace VRPGText
 				ignoreEntities.Checked = false;
 				ignoreEntities.Enabled = false;
 
-				Scheduler.AddEventVoidThreadSafe(resetTempEntity);
+				Scheduler.AddEventVoidThreadSafe(deselectTempEntityMethod);
 
 
 
@@ -989,8 +998,8 @@ namespace VRPGText
 			else if (!Place_Mode_checkBox.Checked && flyingEntity != null)
 			{
 
-				Scheduler.AddEventVoidThreadSafe(removeFlyingEntity);
-				Scheduler.AddEventVoidThreadSafe(resetTempEntity);
+				Scheduler.AddEventVoidThreadSafe(removeFlyingEntityMethod);
+				Scheduler.AddEventVoidThreadSafe(deselectTempEntityMethod);
 				entityLight_Groupbox.Enabled = false;
 				entityFlags_Group.Enabled = false;
 				whichEventForMapEditor.Enabled = false;
@@ -1007,7 +1016,7 @@ namespace VRPGText
 
 				if (Place_Mode_checkBox.Checked && listBox1.SelectedIndex > -1 && initializedMap)
 				{
-					Scheduler.AddEventVoidThreadSafe(listBox1_SelectedIndex);
+					Scheduler.AddEventVoidThreadSafe(changeFlyingEntityModelMethod);
 					if (Place_Mode_checkBox.Checked)
 					{
 
@@ -1097,6 +1106,7 @@ namespace VRPGText
 		}
 
 		// Remove models that are being placed..
+#if OTHER_ENGINE_API
 		private IEnumerable<ScheduleMethod> removeFlyingEntity()
 		{
 			flyingEntity.ent_remove();
@@ -1154,6 +1164,7 @@ namespace VRPGText
 			tempEntity.ent_remove();
 			tempEntity = null;
 		}
+#endif
 
 		// Just a quick check...
 		public bool checkWinFormat(string a)
@@ -1172,6 +1183,7 @@ namespace VRPGText
 		}
 
 
+#if OTHER_ENGINE_API
 		public IEnumerable<ScheduleMethod> changeSkyScaleDown()
 		{
 			skyBox.scale_x -= 5;
@@ -1203,6 +1215,7 @@ namespace VRPGText
 			skyBox.scale_z += 5;
 			yield return null;
 		}
+#endif
 
 		private void restart_Engine()
 		{
@@ -1398,7 +1411,7 @@ namespace VRPGText
 			//Important for re-scaling the currently selected entity.
 
 
-			Scheduler.AddEventVoid(resetTempEntity);
+			Scheduler.AddEventVoid(deselectTempEntityMethod);
 
 		}
 
@@ -1445,6 +1458,7 @@ namespace VRPGText
 
 		}
 
+#if OTHER_ENGINE_API
 		private IEnumerable<ScheduleMethod> entWavingGras_Scheduling()
 		{
 			if (ent_WavingGras_checkBox.Checked && tempEntity != null)
@@ -1464,6 +1478,7 @@ namespace VRPGText
 
 			yield return null;
 		}
+#endif
 
 
 		private void entWavingGras_CheckedChanged(object sender, EventArgs e)
@@ -1474,7 +1489,7 @@ namespace VRPGText
 			// Disables the checkbox until the scheduled change runs. Nothing in this handler
 			// re-enables it.
 			ent_WavingGras_checkBox.Enabled = false;
-			Scheduler.AddEventVoid(entWavingGras_Scheduling);
+			Scheduler.AddEventVoid(toggleWavingGras);
 
 		}
 

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using TriDTextureHandler;
-using Multiedit.Log;
-using Multiedit.Log.EventArgs;
 using AcknexWrapper;
 using System.Runtime.InteropServices;
 using VRPGText;
@@ -174,6 +171,7 @@ namespace VRPGText
             }
         }
 
+#if OTHER_ENGINE_API
         public IEnumerable<ScheduleMethod> searchSky()
         {
             mapproc skyprocess = null;
@@ -394,6 +392,7 @@ namespace VRPGText
                 }
             }
         }
+#endif
 
         private void removeToolStripMenuItem1_Click(object sender, EventArgs e)
         {
@@ -676,6 +675,7 @@ namespace VRPGText
             brushTiles_Button.ForeColor = System.Drawing.SystemColors.ControlText;
         }
 
+#if OTHER_ENGINE_API
         private IEnumerable<ScheduleMethod> entUnlit_Scheduling()
         {
             if (flyingEntity != null)
@@ -712,13 +712,14 @@ namespace VRPGText
             {
             });
         }
+#endif
 
         private void ent_Unlit_CheckBox_CheckedChanged(object sender, EventArgs e)
         {
             // Disabled until the scheduled update finishes, so a second toggle cannot queue a
             // clashing update.
             ent_Unlit_CheckBox.Enabled = false;
-            Scheduler.AddEventVoidThreadSafe(new EventVoid(entUnlit_Scheduling));
+            Scheduler.AddEventVoidThreadSafe(new EventVoid(unlit_Update));
         }
 
         private void lightRange_checkBox_CheckedChanged(object sender, EventArgs e)
@@ -961,6 +962,7 @@ namespace VRPGText
             this.Enabled = false;
         }
 
+#if OTHER_ENGINE_API
         private IEnumerable<ScheduleMethod> ground_Entity(IntPtr p)
         {
             if (editorState == 0)
@@ -1879,6 +1881,7 @@ namespace VRPGText
             // or single tile) ran.
             Scheduler.AddEventVoidThreadSafe(new EventVoid(createGroundEntity));
         }
+#endif
 
         private void entity_Player_Click(object sender, EventArgs e)
         {
@@ -1896,8 +1899,8 @@ namespace VRPGText
                             if (yRPGEntity.flags.player == 1)
                             {
                                 System.Windows.Forms.MessageBox.Show("There is already an Entity with the player flag.");
-                                EngVar.camera.x = yRPGEntity.position.x;
-                                EngVar.camera.y = yRPGEntity.position.y;
+                                EngVar.camera.x = (double)yRPGEntity.position.x;
+                                EngVar.camera.y = (double)yRPGEntity.position.y;
                                 EngVar.camera.roll = 0;
                                 entity_Player.Checked = false;
                                 return;
@@ -1918,8 +1921,8 @@ namespace VRPGText
                             if (yRPGEntity.flags.player == 1)
                             {
                                 System.Windows.Forms.MessageBox.Show("There is already an Entity with the player flag.");
-                                EngVar.camera.x = yRPGEntity.position.x;
-                                EngVar.camera.y = yRPGEntity.position.y;
+                                EngVar.camera.x = (double)yRPGEntity.position.x;
+                                EngVar.camera.y = (double)yRPGEntity.position.y;
                                 EngVar.camera.roll = 0;
                                 entity_Player.Checked = false;
                                 return;
@@ -1943,6 +1946,7 @@ namespace VRPGText
             }
         }
 
+#if OTHER_ENGINE_API
         private IEnumerable<ScheduleMethod> rotateEditorCamera()
         {
             yield return method(() =>
@@ -1976,6 +1980,7 @@ namespace VRPGText
                 }
             });
         }
+#endif
 
         private void rotateCamera_button_Click(object sender, EventArgs e)
         {
@@ -1988,7 +1993,7 @@ namespace VRPGText
             {
                 rotateCamera++;
             }
-            Scheduler.AddEventVoidThreadSafe(new EventVoid(rotateEditorCamera));
+            Scheduler.AddEventVoidThreadSafe(new EventVoid(rotateCameraMethod));
         }
 
         private void copyToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2052,10 +2057,11 @@ namespace VRPGText
             mapToCopy.Editor_Object_Save.mapContainer = SaveNodes(mapTree.SelectedNode);
             SerializeYMAPToXML(mapToCopy, yed_Ptr.returnPath() + "\\" + "Maps" + "\\" + mapToCopy.Editor_Object_Save.mapDesignation + ".ymp");
             mapTree.SelectedNode.Nodes.Add(key.ToString(form) + "_" + designation + ".ymp");
-            mapList.Add(new Editor_Map(designation));
+            mapList.Add(new Editor_Object(designation, ""));
             setTreeIcons();
         }
 
+#if OTHER_ENGINE_API
         private IEnumerable<ScheduleMethod> redeleteBlock()
         {
             if (mapTree.SelectedNode != null)
@@ -2375,6 +2381,7 @@ namespace VRPGText
                 createFigures = false;
             });
         }
+#endif
 
         private void undo_button_Click(object sender, EventArgs e)
         {
@@ -2384,11 +2391,11 @@ namespace VRPGText
             // repeats the same undo.
             if (blockUndoList[blockUndoList.Count - 1].marked.Equals("Delete"))
             {
-                Scheduler.AddEventVoidThreadSafe(new EventVoid(recreateBlock));
+                Scheduler.AddEventVoidThreadSafe(new EventVoid(UndoingTile));
             }
             else if (blockUndoList[blockUndoList.Count - 1].marked.Equals("Create"))
             {
-                Scheduler.AddEventVoidThreadSafe(new EventVoid(redeleteBlock));
+                Scheduler.AddEventVoidThreadSafe(new EventVoid(Undoing));
             }
         }
     }

@@ -104,7 +104,7 @@ namespace VRPGText
 
             SerializeYMAPToXML(mapToCopy, yed_Ptr.returnPath() + "\\Maps\\" + mapToCopy.Editor_Object_Save.mapDesignation + ".ymp");
             mapTree.SelectedNode.Nodes.Add(counterH.ToString(format) + "_" + separatedDesignation + ".ymp");
-            mapList.Add(new Editor_Map(separatedDesignation));
+            mapList.Add(new Editor_Object(separatedDesignation, ""));
             setTreeIcons();
         }
 
@@ -172,8 +172,8 @@ namespace VRPGText
             }));
             // A deleted entity is recreated from the stored model and position. A created one is
             // removed through the scheduler.
-            if (entityUndoList[entityUndoList.Count - 1].marked.Equals("Delete")) ENTITY.ent_create(entityUndoList[entityUndoList.Count - 1].model, new Vector(entityUndoList[entityUndoList.Count - 1].position.x, entityUndoList[entityUndoList.Count - 1].position.y, entityUndoList[entityUndoList.Count - 1].position.z), recreate_click_and_move);
-            else if (entityUndoList[entityUndoList.Count - 1].marked.Equals("Create")) Scheduler.AddEventVoidThreadSafe(redeleteEntity);
+            if (entityUndoList[entityUndoList.Count - 1].marked.Equals("Delete")) ENTITY.ent_create(entityUndoList[entityUndoList.Count - 1].model, new Vector((double)entityUndoList[entityUndoList.Count - 1].position.x, (double)entityUndoList[entityUndoList.Count - 1].position.y, (double)entityUndoList[entityUndoList.Count - 1].position.z), RestoreUndoEntity);
+            else if (entityUndoList[entityUndoList.Count - 1].marked.Equals("Create")) Scheduler.AddEventVoidThreadSafe(UndoingEntity);
         }
 
         private void entityInvisible_CheckBox_CheckedChanged(object sender, EventArgs e)

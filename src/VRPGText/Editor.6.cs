@@ -702,6 +702,11 @@ namespace VRPGText
             entityInvisible_CheckBox.Enabled = true;
         }
 
+        private IEnumerable<ScheduleMethod> sky_Mode(IntPtr p) => new r(-2) { editor = this, initialP = p };
+        private IEnumerable<ScheduleMethod> block_Mode(IntPtr p) => new t(-2) { editor = this, initialP = p };
+        private IEnumerable<ScheduleMethod> block_Mode_Recreate(IntPtr p) => new w(-2) { editor = this, initialP = p };
+        private IEnumerable<ScheduleMethod> block_Mode_Load(IntPtr p) => new aa(-2) { editor = this, initialP = p };
+
         private sealed class r : System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>, IEnumerable, System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod>, IEnumerator, IDisposable
         {
             private AcknexWrapper.ScheduleMethod current;
@@ -1206,6 +1211,7 @@ namespace VRPGText
             }
         }
 
+#if UNFINISHED
         private sealed partial class ab : System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>, IEnumerable, System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod>, IEnumerator, IDisposable
         {
             private AcknexWrapper.ScheduleMethod current;
@@ -1215,5 +1221,6 @@ namespace VRPGText
             public IntPtr p;
             public IntPtr initialP;
         }
+#endif
     }
 }

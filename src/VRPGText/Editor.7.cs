@@ -156,7 +156,7 @@ namespace VRPGText
         }
 
         //Creating the Entity from entitySelectionCombobox to it Method
-        IEnumerable<ScheduleMethod> CreateSelectedEntity(nint p)
+        IEnumerable<ScheduleMethod> click_and_move(nint p)
         {
             tempFlag = new Editor_Flags();
 

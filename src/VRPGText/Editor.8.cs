@@ -14,7 +14,7 @@ namespace VRPGText
 		/// engine frame until the engine stops. Each yield hands control back to the scheduler, so
 		/// any state read before a yield may have changed after it.
 		/// </summary>
-		public IEnumerable<ScheduleMethod> UPDATER()
+		public IEnumerable<ScheduleMethod> myMainMethod()
 		{
             EngVar.warn_level = 0;
 			EngVar.tex_share = 1;
@@ -85,9 +85,9 @@ namespace VRPGText
 			EngVar.mouse_pointer = 2;
 			EngVar.mouse_mode = 2;
 			EngVar.mouse_map = cursor_pcx;
-			// mouseTo3D is queued through the thread-safe scheduler call because this method runs
+			// createEntities is queued through the thread-safe scheduler call because this method runs
 			// on the engine side, not the UI thread.
-			Scheduler.AddEventVoidThreadSafe(new EventVoid(mouseTo3D));
+			Scheduler.AddEventVoidThreadSafe(new EventVoid(createEntities));
 
 
 
@@ -183,7 +183,7 @@ namespace VRPGText
 						// it is cleared once, through the scheduler rather than inline.
 						if (tempEntityFromBlockMode)
 						{
-							Scheduler.AddEventVoid(new EventVoid(resetTempEntity));
+							Scheduler.AddEventVoid(new EventVoid(deselectTempEntityMethod));
 							tempEntityFromBlockMode = false;
 						}
 					// This wait sits between the reset and the trace, so the reset queued above
@@ -258,8 +258,8 @@ namespace VRPGText
 										{
 											whichEventForMapEditor.SelectedIndex = -1;
 										}));
-										Scheduler.AddEventVoidThreadSafe(new EventVoid(removeFlyingEntity));
-										Scheduler.AddEventVoidThreadSafe(new EventVoid(resetTempEntity));
+										Scheduler.AddEventVoidThreadSafe(new EventVoid(removeFlyingEntityMethod));
+										Scheduler.AddEventVoidThreadSafe(new EventVoid(deselectTempEntityMethod));
 										entityLight_Groupbox.BeginInvoke((Action)(() =>
 										{
 											entityLight_Groupbox.Enabled = false;
@@ -291,7 +291,7 @@ namespace VRPGText
 									// The handle is saved only when something was actually picked.
 									// readEntityMode is cleared on both paths.
 									if (tempEntity != null)
-										Scheduler.AddEventVoidThreadSafe(new EventVoid(saveEntityHandle));
+										Scheduler.AddEventVoidThreadSafe(new EventVoid(readyEntityData));
 									readEntityMode = false;
 								}
 							}
@@ -894,7 +894,7 @@ namespace VRPGText
 					}
 
 					//Delete temp entity
-					if (EngVar.key_del && tempEntity != null && activateDelOption && !readEntityMode && !EngVar.mouse_right && tempEntity.getIntPtr() != 0)
+					if (EngVar.key_del && tempEntity != null && activateDelOption && !readEntityMode && !EngVar.mouse_right && tempEntity.getIntPtr() != IntPtr.Zero)
 					{
 
 						if (tempEntity.skills[19] == 2 && !blockMode)
@@ -921,7 +921,7 @@ namespace VRPGText
 									yield return ScheduleMethod.waitForFrames(1);
 									tempEntity.ent_remove();
 									yield return ScheduleMethod.waitForFrames(1);
-									Scheduler.AddEventVoidThreadSafe(new EventVoid(resetTempEntity));
+									Scheduler.AddEventVoidThreadSafe(new EventVoid(deselectTempEntityMethod));
 									selectedEntity.BeginInvoke((Action)(() =>
 									{
 										selectedEntity.Text = "NONE";
@@ -970,7 +970,7 @@ namespace VRPGText
 							yield return ScheduleMethod.wait(1);
 						}
 
-						else if (tempEntity.skills[19] == 3 && blockMode && tempEntity != null && activateDelOption && !readEntityMode && !EngVar.mouse_right && tempEntity.getIntPtr() != 0)
+						else if (tempEntity.skills[19] == 3 && blockMode && tempEntity != null && activateDelOption && !readEntityMode && !EngVar.mouse_right && tempEntity.getIntPtr() != IntPtr.Zero)
 							for (int i = 0; i < current_Map_Object.tileList.Count; i++)
 							{
 								if (current_Map_Object.tileList[i].id == tempEntity.skills[18])
@@ -989,7 +989,7 @@ namespace VRPGText
 									yield return ScheduleMethod.waitForFrames(1);
 									tempEntity.ent_remove();
 									yield return ScheduleMethod.waitForFrames(1);
-									Scheduler.AddEventVoidThreadSafe(new EventVoid(resetTempEntity));
+									Scheduler.AddEventVoidThreadSafe(new EventVoid(deselectTempEntityMethod));
 									// Setting i to the list count ends the scan after the first
 									// matching tile, because the list has just changed.
 									i = current_Map_Object.tileList.Count;

@@ -10,7 +10,7 @@ namespace VRPGText
 {
     public partial class Editor : Form
     {
-        private IEnumerable<ScheduleMethod> ResetTempEntityMaterial()
+        private IEnumerable<ScheduleMethod> deselectEntityMethod()
         {
             if (tempEntity != null)
             {
@@ -28,6 +28,7 @@ namespace VRPGText
             yield return ScheduleMethod.wait(1);
         }
 
+#if UNFINISHED
         private IEnumerable<ScheduleMethod> HideClippedEntities()
         {
             EngVar.you = ENTITY.ent_next(null);
@@ -50,5 +51,6 @@ namespace VRPGText
             // This runs only after the loop has visited every entity.
             ScheduleMethod.executeEventVoid(new EventVoid(cleanTextureChache));
         }
+#endif
     }
 }

@@ -177,11 +177,9 @@ namespace VRPGText
 						));
 						var tempLight = 0;
 						entityBlueVecTrack.BeginInvoke(new Action(() =>
-							tempLight = Convert.ToInt32(entityLightTrack.Value)
+							tempLight = Convert.ToInt32(entityLightrange_trackbar.Value)
 						));
-						entity_Player.BeginInvoke(new Action(() =>
-							tempFlag = entity_Player.Checked
-						));
+						entity_Player.BeginInvoke(new Action(cd));
 						current_Map_Object.addNewEntity(
 							thisEntity.str_for_entfile(),
 							lightRange_checkBox.Checked,

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.IO;
 using AcknexWrapper;
-using SpudTemplates;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 
@@ -50,14 +49,9 @@ namespace VRPGText
         MATERIAL selectEntityPicture, markedEntityPicture;
 
         // Current Map - Identifier
-        public string pathSave;
-        public string justTitle;
-        bool initialize_Engine;
         string currentMap;
         BMAP a;
 
-        public string skyTexture;
-        public Editor_Object current_Map_Object;
 
         // temprary entity
         public ENTITY tempEntity;
@@ -66,19 +60,16 @@ namespace VRPGText
         Thread EngineThread;
 
         // Editor Entity Mode
-        public List<ENTITY> entityList;
         public static ENTITY flyingEntity;
         TreeNode tempNode_;
 
         // Texturelist
         public static string TextureNow;
 
-        Editor_Debug debug;
         Editor_Tile tempTile;
         Editor_Entity tempEnt;
 
         // mapList
-        public List<Editor_Map> mapList;
         static BMAP tileTexture_BMAP;
         BMAP tempTexture;
 
@@ -87,13 +78,7 @@ namespace VRPGText
         public Editor_Map_Properties Editor_Map_Properties;
         ENTITY tempUndoEnt;
 
-        int tileType;
-        string fillEntity_Name;
-        double fillEntity_Z;
-        ENTITY tileEntity;
 
-        public Editor_Entity tempEntity_YRPGObject;
-        public Editor_Tile tempTile_YRPGObject;
 
         #endregion
 
@@ -262,7 +247,7 @@ namespace VRPGText
             EngVar.max_entities = 10000;
 
             // First MapContainer is always the Editor
-            mapList.Add(new Editor_Map("Editor"));
+            mapList.Add(new Editor_Object("Editor", ""));
 
             //PreLoad all Objects
             EngVar.preload_mode = 1;
@@ -398,7 +383,6 @@ namespace VRPGText
         #endregion
 
         #region fill   
-        bool fillEmptySpace_ON = false;
 
         /// <summary>
         /// Recursive flood fill on a 128-unit grid: cell (3, 2) is traced at world x 384, y 256.

@@ -289,13 +289,13 @@ namespace VRPGText
 		{
 			// Both checking and unchecking the box queue the same searchSky call, so that call
 			// must read the checkbox state itself.
-			Scheduler.AddEventVoidThreadSafe(new EventVoid(this.yrpg_Ptr.searchSky));
+			Scheduler.AddEventVoidThreadSafe(new EventVoid(this.yrpg_Ptr.sky_update));
 		}
 
 		private void assignTexture_Button_Click(object sender, EventArgs e)
 		{
 			// Engine calls go through the scheduler rather than running directly on the UI thread.
-			Scheduler.AddEventVoidThreadSafe(new EventVoid(this.yrpg_Ptr.assignSkyTexture));
+			Scheduler.AddEventVoidThreadSafe(new EventVoid(this.yrpg_Ptr.get_SkyTexture));
 		}
 
 		private void textureSky_listView_Click(object sender, EventArgs e)
@@ -319,12 +319,12 @@ namespace VRPGText
 
 		private void horizontUP_Button_Click(object sender, EventArgs e)
 		{
-			Scheduler.AddEventVoidThreadSafe(new EventVoid(this.yrpg_Ptr.changeSkyLevelUp));
+			Scheduler.AddEventVoidThreadSafe(new EventVoid(this.yrpg_Ptr.adjustSkyLevel));
 		}
 
 		private void horizontDOWN_Button_Click(object sender, EventArgs e)
 		{
-			Scheduler.AddEventVoidThreadSafe(new EventVoid(this.yrpg_Ptr.changeSkyLevelDown));
+			Scheduler.AddEventVoidThreadSafe(new EventVoid(this.yrpg_Ptr.skyLevelDownMethod));
 		}
 
 		private void radioButton1_CheckedChanged(object sender, EventArgs e)
@@ -337,12 +337,12 @@ namespace VRPGText
 
 		private void scaleUP_Button_Click(object sender, EventArgs e)
 		{
-			Scheduler.AddEventVoidThreadSafe(new EventVoid(this.yrpg_Ptr.changeSkyScaleUp));
+			Scheduler.AddEventVoidThreadSafe(new EventVoid(this.yrpg_Ptr.skyScaleUpMethod));
 		}
 
 		private void scaleDOWN_Button_Click(object sender, EventArgs e)
 		{
-			Scheduler.AddEventVoidThreadSafe(new EventVoid(this.yrpg_Ptr.changeSkyScaleDown));
+			Scheduler.AddEventVoidThreadSafe(new EventVoid(this.yrpg_Ptr.skyScaleDownMethod));
 		}
 
 		private void scale_NumericUpDown_ValueChanged(object sender, EventArgs e)

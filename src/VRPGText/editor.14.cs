@@ -11,14 +11,8 @@ using System.Collections;
 
 using AcknexWrapper;
 
-using FROGSHARP_Editor_Map;
 using Application = System.Windows.Forms.Application;
-using YRPG_Text.Editor.Nodes;
-using YRPG_Text;
-using SharpCompress.Writers;
 
-using RichTextBoxLinks;
-using SharpCompress.Common;
 
 namespace VRPGText {
 	public partial class Editor : Form {
@@ -78,9 +72,10 @@ namespace VRPGText {
 			}
 			// The property panel refresh is posted through BeginInvoke so it runs on the UI thread
 			// and not on the scheduler's thread.
-			ent_Unlit_CheckBox.BeginInvoke(new Action(refresh_Item_Properties));
+			ent_Unlit_CheckBox.BeginInvoke(new Action(fq));
 			yield break;
 		}
+#if OTHER_ENGINE_API
 		public IEnumerable<ScheduleMethod> check_Affected_Objects() {
 			// Traces straight down through the current "you" entity, from 5000 units above it to
 			// 100 below. Any hit queues removeAffectedObjects through the thread-safe event queue
@@ -90,6 +85,7 @@ namespace VRPGText {
 			}
 			yield break;
 		}
+#endif
 		#endregion
 		#region Build Map Lines
 		/// <summary>
@@ -164,13 +160,13 @@ namespace VRPGText {
 				// The Y rows go from 0 down to the negated upper half, and then from 0 up to the
 				// lower half minus 1. Cells sit 128 units apart, so j = -3 is at y = -384.
 				for(int j = 0; j > gridRange_integ_02Y - 1; j--) {
-					ENTITY.ent_create(this.yed_Ptr.returnPath() + "\\Maps\\Tiles\\TileFlat.mdl", new Vector(((128) * (double)i), (128) * ((double)j), 0), new EventIntPtr(ground_Entity));
+					ENTITY.ent_create(this.yed_Ptr.returnPath() + "\\Maps\\Tiles\\TileFlat.mdl", new Vector(((128) * (double)i), (128) * ((double)j), 0), new EventIntPtr(create_tempGround));
 					
 					Editor_Grid newGrid = new Editor_Grid(new vector((((decimal)128 * (decimal)i)), (((decimal)128 * (decimal)j)), 0));
 					this.current_Map_Object.gridLine.Add(newGrid);
 				}
 				for(int j = 0; j < gridRange_integ_01Y; j++) {
-					ENTITY.ent_create(this.yed_Ptr.returnPath() + "\\Maps\\Tiles\\TileFlat.mdl", new Vector(((128) * (double)i), (128) * ((double)j), 0), new EventIntPtr(ground_Entity));
+					ENTITY.ent_create(this.yed_Ptr.returnPath() + "\\Maps\\Tiles\\TileFlat.mdl", new Vector(((128) * (double)i), (128) * ((double)j), 0), new EventIntPtr(create_tempGround));
 					
 					Editor_Grid newGrid = new Editor_Grid(new vector((((decimal)128 * (decimal)i)), (((decimal)128 * (decimal)j)), 0));
 					this.current_Map_Object.gridLine.Add(newGrid);

@@ -83,7 +83,8 @@ namespace libZPlay
 
     /// <summary>
     /// VBR is a bool marshalled as a 4-byte BOOL, which is why Bitrate sits at 12. Length is a
-    /// 28-byte TStreamTime at 16, so Description follows at 16 + 28 = 44.
+    /// 28-byte TStreamTime at 16, ending at 16 + 28 = 44. Description is a reference, which in a
+    /// 64-bit process must sit at a pointer-aligned offset, so it is at 48, not 44.
     /// </summary>
     [StructLayout(LayoutKind.Explicit, CharSet = CharSet.Unicode)]
     public struct TStreamInfo
@@ -116,7 +117,7 @@ namespace libZPlay
         /// <summary>
         /// Unicode string of text format
         /// </summary>
-        [FieldOffset(44)]
+        [FieldOffset(48)]
         public String Description;
     };
 
@@ -358,7 +359,8 @@ namespace libZPlay
 
     /// <summary>
     /// Three UInt32 plus the 16-byte hms at 12 make 28 bytes, and TStreamInfo relies on that size
-    /// to place Description at 44. Note that sec comes before ms.
+    /// to place Description after it (at 48, the first pointer-aligned offset past 44). Note that
+    /// sec comes before ms.
     /// </summary>
     [StructLayout(LayoutKind.Explicit)]
     public struct TStreamTime

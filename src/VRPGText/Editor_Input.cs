@@ -6,8 +6,21 @@ using System.Windows.Forms;
 
 namespace VRPGText
 {
-    public class Form4 : Form
+    public class Editor_Input : Form
     {
+        /// <summary>
+        /// The size handed to the map objects that pasting builds.
+        /// </summary>
+        public static string sizeMap = "";
+
+        /// <summary>
+        /// The input box used when a map is named.
+        /// </summary>
+        public static DialogResult InputBoxMap(string title, string promptText, ref string value)
+        {
+            return InputBox(title, promptText, ref value);
+        }
+
         public static DialogResult InputBox(string title, string promptText, ref string value)
         {
             Form form = new Form();
