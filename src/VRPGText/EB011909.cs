@@ -86,7 +86,7 @@ namespace VRPGText
 			// list has to be sorted again on every call.
 			tileList.Sort((x, y) => x.id.CompareTo(y.id));
 
-			if (tileList.Count == 0)
+			if (tileList.Count == 0 || tileList[0].id > 1)
 			{
 				tileList.Add(new Editor_Tile(1, picture, normal_Map, scale_Z, new vector((decimal)(double)position.x, (decimal)(double)position.y, (decimal)(double)position.z), pan, tileType));
 				return;
@@ -138,7 +138,7 @@ namespace VRPGText
 		{
 			entityList.Sort((x, y) => x.id.CompareTo(y.id));
 
-			if (entityList.Count == 0)
+			if (entityList.Count == 0 || entityList[0].id > 1)
 			{
 				entityList.Add(new Editor_Entity(1, model, lightRange_Active, selfColor_Active, lightStrength, lightRange_Value, position, pan, scale, flags, event_));
 				entityList[entityList.Count - 1].position = position;
