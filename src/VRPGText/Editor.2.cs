@@ -250,7 +250,7 @@ namespace VRPGText
                     }
                 }
                 //Delete all non-associated map files
-                String[] allFiles = System.IO.Directory.GetFiles(@yed_Ptr.returnPath() + "\\Maps\\", "*.ymp");
+                String[] allFiles = System.IO.Directory.GetFiles(@yed_Ptr.returnPath() + "\\Maps\\", "*.ymp").Select(f => f.Replace('/', '\\')).ToArray();
                 foreach (String mapFile in allFiles)
                 {
                     String file = mapFile;
@@ -334,8 +334,6 @@ namespace VRPGText
             }
 
             setTreeIcons();
-            EngineThread = new Thread(new ThreadStart(StartEngine));
-            EngineThread.Start();
         }
         //Seperate backslash
         public string separateSlash(string object_)
@@ -479,6 +477,10 @@ namespace VRPGText
 
         private void Form1_Load(object sender, EventArgs e)
         {
+            // Started once the form's handle exists, so the engine thread can embed the engine
+            // window into it.
+            EngineThread = new Thread(new ThreadStart(StartEngine));
+            EngineThread.Start();
         }
         private void button1_Click(object sender, EventArgs e)
         {

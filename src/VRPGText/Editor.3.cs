@@ -760,14 +760,14 @@ namespace VRPGText
 				imageList1.ImageSize = new Size(texture_width, texture_width);
 
 				int i = 0;
-				string[] files = Directory.GetFiles(yed_Ptr.returnPath() + "\\Textures\\", "*.png");
+				string[] files = Directory.GetFiles(yed_Ptr.returnPath() + "\\Textures\\", "*.png").Select(f => f.Replace('/', '\\')).ToArray();
 				foreach (string file in files)
 				{
 					//Make sure not to add normal maps in case there are png maps
 					if (!file.EndsWith("_n.png"))
 					{
 						// Image.FromFile keeps the source file locked until the image is disposed.
-						imageList1.Images.Add(i + "", Image.FromFile(file).GetThumbnailImage(texture_width, texture_width, null, IntPtr.Zero));
+						imageList1.Images.Add(i + "", Image.FromFile(file.Replace('\\', '/')).GetThumbnailImage(texture_width, texture_width, null, IntPtr.Zero));
 						textureView.Items.Add(file.Substring(file.LastIndexOf('\\') + 1, file.Length - file.LastIndexOf('\\') - 1), i);
 						i += 1;
 					}

@@ -827,7 +827,7 @@ namespace VRPGText
         {
             this.Enabled = false;
             bool mapThere = false;
-            string[] dirs = Directory.GetFiles(yed_Ptr.returnPath() + "\\" + "Maps" + "\\", "*.ymp");
+            string[] dirs = Directory.GetFiles(yed_Ptr.returnPath() + "\\" + "Maps" + "\\", "*.ymp").Select(f => f.Replace('/', '\\')).ToArray();
             foreach (string source in dirs)
             {
                 foreach (string designation in allMaps)
@@ -880,7 +880,7 @@ namespace VRPGText
                         }
             }
 
-           dirs = Directory.GetFiles(yed_Ptr.returnPath() + "\\" + "Maps" + "\\", "*.ymp");
+           dirs = Directory.GetFiles(yed_Ptr.returnPath() + "\\" + "Maps" + "\\", "*.ymp").Select(f => f.Replace('/', '\\')).ToArray();
            foreach (string source in dirs)
             {
                 // Leftover temp_ files of current maps are removed only after they have been

@@ -129,7 +129,7 @@ namespace VRPGText
 
                     // Every saved map is scanned for a clash with the new name before any file is
                     // written.
-                    string[] allMaps = Directory.GetFiles(yed_Ptr.returnPath() + "\\Maps\\", "*.ymp");
+                    string[] allMaps = Directory.GetFiles(yed_Ptr.returnPath() + "\\Maps\\", "*.ymp").Select(f => f.Replace('/', '\\')).ToArray();
                     foreach (string m in allMaps)
                     {
                         ymap currentMap = DeserializeXmlToYMAP(yed_Ptr.returnPath() + "\\Maps\\" + StringHelper.separateSlash(m));
@@ -143,7 +143,7 @@ namespace VRPGText
 
                     Before_Input = mapTree.SelectedNode.Text;
 
-                    allMaps = Directory.GetFiles(yed_Ptr.returnPath() + "\\Maps\\", "*.ymp");
+                    allMaps = Directory.GetFiles(yed_Ptr.returnPath() + "\\Maps\\", "*.ymp").Select(f => f.Replace('/', '\\')).ToArray();
                     foreach (string m in allMaps)
                     {
                         ymap currentMap = DeserializeXmlToYMAP(yed_Ptr.returnPath() + "\\Maps\\" + StringHelper.separateSlash(m));
@@ -204,6 +204,8 @@ namespace VRPGText
             {
                 components.Dispose();
             }
+            // The engine's window goes with the form, so the engine and its loop end too.
+            if (disposing) Scheduler.CloseEngineAndScheduler();
             base.Dispose(disposing);
         }
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using System.Linq;
 using AcknexWrapper;
 
 namespace VRPGText
@@ -95,7 +96,7 @@ namespace VRPGText
 			BMAP_DICTIONARY = new Dictionary<string, BMAP>();
 			BMAP_NORMAL_DICTIONARY = new Dictionary<string, BMAP>();
 
-			string[] allTextures = Directory.GetFiles(yed_Ptr.returnPath() + "\\Textures\\", "*.png");
+			string[] allTextures = Directory.GetFiles(yed_Ptr.returnPath() + "\\Textures\\", "*.png").Select(f => f.Replace('/', '\\')).ToArray();
 			foreach (string currentTexturePath in allTextures)
 			{
 				string s = currentTexturePath;
@@ -109,7 +110,7 @@ namespace VRPGText
 					{
 						// Each texture is scaled into a texture_width square so that every entry
 						// in the list has the same thumbnail size.
-						graph.DrawImage(Image.FromFile(s), new Rectangle(0, 0, texture.Width, texture.Height));
+						graph.DrawImage(Image.FromFile(s.Replace('\\', '/')), new Rectangle(0, 0, texture.Width, texture.Height));
 					}
 					imageList1.Images.Add(texture);
 					// The index i has to stay in step with imageList1, because each list item
@@ -131,7 +132,7 @@ namespace VRPGText
 			// that name is in the folder, Add throws on the duplicate key.
 			BMAP_DICTIONARY.Add("YRPG_Template_Grid_Line.png", BMAP.bmap_create("YRPG_Template_Grid_Line.png"));
 			yed_Ptr.BMAP_SKY_DICTIONARY = new Dictionary<string, BMAP>();
-			allTextures = Directory.GetFiles(yed_Ptr.returnPath() + "\\Textures\\Skymap\\", "*.png");
+			allTextures = Directory.GetFiles(yed_Ptr.returnPath() + "\\Textures\\Skymap\\", "*.png").Select(f => f.Replace('/', '\\')).ToArray();
 			foreach (string currentTexturePath in allTextures)
 			{
 				string s = currentTexturePath;

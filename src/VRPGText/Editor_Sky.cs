@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -60,7 +61,7 @@ namespace VRPGText
 			this.yrpg_Ptr = yrpg_Ptr;
 
 			// get the file names...
-			string[] files = System.IO.Directory.GetFiles(yrpg_Ptr.returnPath()+"\\Textures\\Skymap\\", "*.png");
+			string[] files = System.IO.Directory.GetFiles(yrpg_Ptr.returnPath()+"\\Textures\\Skymap\\", "*.png").Select(f => f.Replace('/', '\\')).ToArray();
 			// The designer sets a 16x16 size, but the initial list is shown at 128x128 to match
 			// the radio button that starts checked.
 			imageList1.ImageSize = new System.Drawing.Size(128,128);
@@ -70,7 +71,7 @@ namespace VRPGText
 			{
 				// The key is the running index; the list item below uses the same index to pick
 				// this image.
-				imageList1.Images.Add(this.i.ToString(), System.Drawing.Image.FromFile(path));
+				imageList1.Images.Add(this.i.ToString(), System.Drawing.Image.FromFile(path.Replace('\\', '/')));
 
 				// Create new ListViewItem.
 				textureSky_listView.Items.Add(path.Substring(path.LastIndexOf('\\') + 1, path.Length - path.LastIndexOf('\\') - 1), this.i);
@@ -157,7 +158,7 @@ namespace VRPGText
 					// its bitmap in imageList1.
 					this.i = 0;
 
-					string[] files = System.IO.Directory.GetFiles(yrpg_Ptr.returnPath()+"\\Textures\\Skymap\\", "*.png");
+					string[] files = System.IO.Directory.GetFiles(yrpg_Ptr.returnPath()+"\\Textures\\Skymap\\", "*.png").Select(f => f.Replace('/', '\\')).ToArray();
 					foreach (string path in files)
 					{
 						// Files ending in "_n.png" get no thumbnail and no list entry, so they can
@@ -169,7 +170,7 @@ namespace VRPGText
 							System.Drawing.Bitmap bmp = new Bitmap(128, 128);
 							using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp)) 
 							{ 
-								g.DrawImage(Image.FromFile(path), 
+								g.DrawImage(Image.FromFile(path.Replace('\\', '/')), 
 									new Rectangle(0, 0, bmp.Width, bmp.Height)); 
 							}
 							imageList1.Images.Add(bmp);

@@ -1,0 +1,7 @@
+action door_open()
+{
+}
+
+action chest_loot()
+{
+}

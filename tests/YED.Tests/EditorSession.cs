@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AcknexWrapper;
+using VRPGText;
+
+namespace YED.Tests
+{
+    /// <summary>
+    /// Runs the editor as Program.Main does, on a copy of stubs/workspace: the working directory
+    /// is the copy, the Editor runs its message loop on its own thread, and its Load starts the
+    /// engine thread with UPDATER. Disposing closes the window, which ends the engine.
+    /// </summary>
+    public sealed class EditorSession : IDisposable
+    {
+        public readonly string Workspace;
+        public Editor Editor;
+        readonly Thread uiThread;
+        readonly string previousDirectory = Environment.CurrentDirectory;
+
+        public EditorSession(string inputLines = null)
+        {
+            Workspace = Path.Combine(Path.GetTempPath(), "yed-" + Guid.NewGuid().ToString("N"));
+            CopyDirectory(Path.Combine(RepositoryRoot(), "stubs", "workspace"), Workspace);
+            Environment.CurrentDirectory = Workspace;
+            if (inputLines != null)
+            {
+                File.WriteAllText(Path.Combine(Workspace, "input.txt"), inputLines);
+                Environment.SetEnvironmentVariable("ACKNEX_INPUT", Path.Combine(Workspace, "input.txt"));
+            }
+            Exception failure = null;
+            ManualResetEvent created = new ManualResetEvent(false);
+            uiThread = new Thread(() =>
+            {
+                try { Editor = new Editor(); }
+                catch (Exception e) { failure = e; }
+                created.Set();
+                if (Editor != null) Application.Run(Editor);
+            });
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.Start();
+            created.WaitOne();
+            if (failure != null) throw failure;
+            WaitFor(() => Editor.BMAP_SKY_DICTIONARY != null && !Scheduler.EngineClosed, "the main loop's setup");
+            // The loop is past its setup once a routine queued now has run.
+            OnEngine(() => { });
+        }
+
+        /// <summary>Runs action on the form's thread and returns its result.</summary>
+        public T OnForm<T>(Func<T> action) => (T)Editor.Invoke(action);
+
+        public void OnForm(Action action) => Editor.Invoke(action);
+
+        /// <summary>Runs action on the engine thread, inside a scheduled routine, and waits.</summary>
+        public void OnEngine(Action action)
+        {
+            ManualResetEvent done = new ManualResetEvent(false);
+            Exception failure = null;
+            Scheduler.AddEventVoidThreadSafe(() => Once(() =>
+            {
+                try { action(); } catch (Exception e) { failure = e; }
+                done.Set();
+            }));
+            if (!done.WaitOne(20000)) throw new TimeoutException("engine routine");
+            if (failure != null) throw failure;
+        }
+
+        static IEnumerable<ScheduleMethod> Once(Action action)
+        {
+            action();
+            yield break;
+        }
+
+        /// <summary>Waits for the given number of the Scheduler's frames.</summary>
+        public void Frames(int count)
+        {
+            for (int i = 0; i < count; i++) OnEngine(() => { });
+        }
+
+        public void WaitFor(Func<bool> condition, string what, int milliseconds = 20000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end) throw new TimeoutException("waiting for " + what);
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>A field of the editor (or another object), whatever its access.</summary>
+        public static T Field<T>(object target, string name) =>
+            (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
+
+        public static void SetField(object target, string name, object value) =>
+            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).SetValue(target, value);
+
+        /// <summary>Calls one of the editor's handlers on the form's thread.</summary>
+        public void Handler(string name, EventArgs args = null)
+        {
+            MethodInfo method = typeof(Editor).GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                null, new[] { typeof(object), args == null ? typeof(EventArgs) : args.GetType() }, null);
+            OnForm(() => { method.Invoke(Editor, new object[] { Editor, args ?? EventArgs.Empty }); });
+        }
+
+        public string MapsFolder => Path.Combine(Workspace, "Sample", "Maps");
+
+        public void Dispose()
+        {
+            if (Editor != null && uiThread.IsAlive) OnForm(() => Editor.Close());
+            uiThread.Join(20000);
+            if (!Scheduler.EngineClosed) Scheduler.CloseEngineAndScheduler();
+            WaitFor(() => Scheduler.EngineClosed, "the engine to close");
+            Environment.SetEnvironmentVariable("ACKNEX_INPUT", null);
+            Environment.CurrentDirectory = previousDirectory;
+            try { Directory.Delete(Workspace, true); } catch (IOException) { }
+        }
+
+        static string RepositoryRoot()
+        {
+            string directory = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(directory, "YED.sln"))) directory = Path.GetDirectoryName(directory);
+            return directory;
+        }
+
+        static void CopyDirectory(string source, string target)
+        {
+            Directory.CreateDirectory(target);
+            foreach (string file in Directory.GetFiles(source)) File.Copy(file, Path.Combine(target, Path.GetFileName(file)));
+            foreach (string directory in Directory.GetDirectories(source)) CopyDirectory(directory, Path.Combine(target, Path.GetFileName(directory)));
+        }
+    }
+}
