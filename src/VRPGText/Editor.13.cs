@@ -382,7 +382,7 @@ namespace VRPGText
 				// Waits five frames so the new entities settle before focus returns to the form.
 				yield return ScheduleMethod.wait(5);
 				current_Map_Object.ground = true;
-				button3.BeginInvoke(new Action(fn));
+				button3.BeginInvoke(new Action(fn) + dc + da);
 				yield return ScheduleMethod.wait(1);
 				break;
 			}

@@ -1247,7 +1247,7 @@ namespace VRPGText
 
 		private IEnumerable<ScheduleMethod> createNewMap()
 		{
-			yield return null;
+			return loadMap();
 		}
 
 		private void newMapButton_Click(object sender, EventArgs e)
@@ -1277,12 +1277,12 @@ namespace VRPGText
 
 		private IEnumerable<ScheduleMethod> checkEntForPlayerFlag()
 		{
-			yield return null;
+			return checkForHeroes();
 		}
 
 		private IEnumerable<ScheduleMethod> entityPlayer_Scheduling()
 		{
-			yield return null;
+			return togglePlayer();
 		}
 
 		private void entity_Player_CheckedChanged(object sender, EventArgs e)

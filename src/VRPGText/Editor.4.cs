@@ -830,14 +830,15 @@ namespace VRPGText
             string[] dirs = Directory.GetFiles(yed_Ptr.returnPath() + "\\" + "Maps" + "\\", "*.ymp").Select(f => f.Replace('/', '\\')).ToArray();
             foreach (string source in dirs)
             {
+                mapThere = false;
                 foreach (string designation in allMaps)
                 {                    
-                    if(designation.Equals(separateSlash(separateMimeType(source)))){
+                    if(designation.Equals(separateSlash(separateMimeType(source))) || ("temp_" + designation).Equals(separateSlash(separateMimeType(source)))){
                         mapThere = true;
                     }
                 }
-                // A .ymp file whose name is in no allMaps entry is deleted. mapThere is never
-                // reset, so once one file matches, no later file is deleted.
+                // A .ymp file that belongs to no allMaps entry, as its map or as its temp_ copy,
+                // is deleted.
                 if (!mapThere)
                 {
                     try{
@@ -898,14 +899,12 @@ namespace VRPGText
                 }
             }
 
+            saveOptions();
             yedMainObject.Editor_Options_Save = YRPGMap_Options;
             yedMainObject.Editor_Speed_Values_Save = Editor_Speed_Values;
             yedMainObject.YMAP_LIST = allMaps;
             SerializeYEDToXML(yedMainObject, yed_Ptr.returnPath() + "\\" + "Maps" + "\\" + justProjectTitle() + ".yed");
             writeTextureScript();
-            saveOptions();
-            // saveOptions copies the speed values into options only after the project file is
-            // written, so they reach disk on the next save.
             saveNow = false;
             this.Enabled = true;
         }

@@ -1121,8 +1121,10 @@ namespace VRPGText
 							}
 
 					// Clearing the current map makes the saving code skip the open-map write until
-					// a new map is selected.
+					// a new map is selected. db reads the selected map before the selection is
+					// cleared below.
 					current_Map_Object = null;
+					mapTree.BeginInvoke(new Action(db));
 					mapTree.BeginInvoke((Action)(() =>
 					{
 						mapTree.SelectedNode = null;

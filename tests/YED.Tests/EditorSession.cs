@@ -20,11 +20,16 @@ namespace YED.Tests
         public Editor Editor;
         readonly Thread uiThread;
         readonly string previousDirectory = Environment.CurrentDirectory;
+        readonly bool keepWorkspace;
 
-        public EditorSession(string inputLines = null)
+        /// <summary>
+        /// A fresh copy of the workspace, or, to restart the editor, the workspace of an earlier
+        /// session (which is then kept).
+        /// </summary>
+        public EditorSession(string inputLines = null, string workspace = null)
         {
-            Workspace = Path.Combine(Path.GetTempPath(), "yed-" + Guid.NewGuid().ToString("N"));
-            CopyDirectory(Path.Combine(RepositoryRoot(), "stubs", "workspace"), Workspace);
+            keepWorkspace = workspace != null;
+            Workspace = workspace ?? NewWorkspace();
             Environment.CurrentDirectory = Workspace;
             if (inputLines != null)
             {
@@ -115,7 +120,15 @@ namespace YED.Tests
             WaitFor(() => Scheduler.EngineClosed, "the engine to close");
             Environment.SetEnvironmentVariable("ACKNEX_INPUT", null);
             Environment.CurrentDirectory = previousDirectory;
-            try { Directory.Delete(Workspace, true); } catch (IOException) { }
+            if (!keepWorkspace) try { Directory.Delete(Workspace, true); } catch (IOException) { }
+        }
+
+        /// <summary>A new copy of stubs/workspace in the temp folder.</summary>
+        public static string NewWorkspace()
+        {
+            string workspace = Path.Combine(Path.GetTempPath(), "yed-" + Guid.NewGuid().ToString("N"));
+            CopyDirectory(Path.Combine(RepositoryRoot(), "stubs", "workspace"), workspace);
+            return workspace;
         }
 
         static string RepositoryRoot()
