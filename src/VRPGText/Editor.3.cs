@@ -1641,8 +1641,8 @@ namespace VRPGText
 
 
 			prop_On = true;
-			var prop = new Editor_Map_Properties(yed_Ptr, editMap, true, mapTree.SelectedNode);
-			prop.Show();
+			this.Editor_Map_Properties = new Editor_Map_Properties(yed_Ptr, editMap, true, mapTree.SelectedNode);
+			this.Editor_Map_Properties.Show();
 			this.Enabled = false;
 
 		}

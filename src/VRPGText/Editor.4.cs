@@ -25,7 +25,7 @@ namespace VRPGText
                     this.pasteToolStripMenuItem.Enabled = false;
                     this.createYMAPToolStripMenuItem.Enabled = false;
                     this.MapContainerToolStripMenuItem.Enabled = false;
-                    this.renameYMAPToolStripMenuItem1.Enabled = false;
+                    this.renameYMAPToolStripMenuItem1.Enabled = true;
                     this.removeYMAPToolStripMenuItem1.Enabled = true;
                     this.removeMapContainerToolStripMenuItem.Enabled = false;
                     this.newMapContainerToolStripMenuItem.Enabled = false;
@@ -126,9 +126,9 @@ namespace VRPGText
                 // Looks for existing entries with this name; matching entries are changed as well.
                 for (int allM = 0; allM < allMaps.Count; allM++) //Prüfe auf existierende Einträge mit diesem Namen, wenn gleiche Einträge, verändere sie auch
                 {
-                    // oldName carries the ".ymp" extension, five characters long including the
+                    // oldName carries the ".ymp" extension, four characters long including the
                     // dot, which is cut off to compare against allMaps.
-                    if (allMaps[allM].Equals(oldName.Substring(0, oldName.Length - 5)))
+                    if (allMaps[allM].Equals(oldName.Substring(0, oldName.Length - 4)))
                     {
                         ymap yMAP = DeserializeXmlToYMAP(yed_Ptr.returnPath() + "\\" + "Maps" + "\\" + allMaps[allM] + ".ymp");
                         yMAP.Editor_Object_Save.mapDesignation = newName + "_" + designation;
@@ -157,12 +157,12 @@ namespace VRPGText
                 }
 
                 if (current_Map_Object != null)
-                    if (current_Map_Object.mapDesignation.Equals(oldName))
+                    if (current_Map_Object.mapDesignation.Equals(separateMimeType(oldName)))
                     {
                         current_Map_Object.mapDesignation = newName + "_" + designation;
                         ymap nyMap = new ymap();
                         nyMap.Editor_Object_Save = current_Map_Object;
-                        SerializeYMAPToXML(nyMap, yed_Ptr.returnPath() + "\\" + "Maps" + "\\" + "temp_" + oldName + ".ymp");
+                        SerializeYMAPToXML(nyMap, yed_Ptr.returnPath() + "\\" + "Maps" + "\\" + "temp_" + separateMimeType(oldName) + ".ymp");
                     }
                 if (this.Text.Equals("YED - " + separateMimeType(oldName)))
                 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -108,6 +109,50 @@ namespace YED.Tests
             MethodInfo method = typeof(Editor).GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
                 null, new[] { typeof(object), args == null ? typeof(EventArgs) : args.GetType() }, null);
             OnForm(() => { method.Invoke(Editor, new object[] { Editor, args ?? EventArgs.Empty }); });
+        }
+
+        /// <summary>
+        /// Runs trigger (which opens a modal dialog on the form's thread) and answers the dialog:
+        /// types text into its text box, if given, and presses its OK button.
+        /// </summary>
+        public void Answer(Action trigger, string text = null)
+        {
+            Exception failure = null;
+            Thread answering = new Thread(() =>
+            {
+                try
+                {
+                    Form dialog = null;
+                    WaitFor(() => (dialog = OnForm(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible))) != null, "a dialog");
+                    OnForm(() =>
+                    {
+                        TextBox box = dialog.Controls.OfType<TextBox>().FirstOrDefault();
+                        if (text != null) box.Text = text;
+                        Button ok = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.Text == "OK");
+                        if (ok != null) ok.PerformClick();
+                        else dialog.DialogResult = DialogResult.OK;
+                    });
+                }
+                catch (Exception e) { failure = e; }
+            });
+            answering.Start();
+            trigger();
+            answering.Join();
+            if (failure != null) throw failure;
+        }
+
+        /// <summary>Selects the first tree node with this text (null selects none).</summary>
+        public void Select(string node) => OnForm(() => Editor.mapTree.SelectedNode = node == null ? null : Find(Editor.mapTree.Nodes, node));
+
+        public static TreeNode Find(TreeNodeCollection nodes, string text)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                if (n.Text == text) return n;
+                TreeNode found = Find(n.Nodes, text);
+                if (found != null) return found;
+            }
+            return null;
         }
 
         public string MapsFolder => Path.Combine(Workspace, "Sample", "Maps");

@@ -24,22 +24,10 @@ namespace YED.Tests
 
         internal static void LoadMap(EditorSession session, string node)
         {
-            session.OnForm(() => session.Editor.mapTree.SelectedNode = session.Editor.mapTree.Nodes.Find(node, true).FirstOrDefault()
-                ?? FindNode(session.Editor.mapTree.Nodes, node));
+            session.Select(node);
             session.Handler("button3_Click");
             // The load button stays disabled until loadMap has built the map.
             session.WaitFor(() => session.OnForm(() => EditorSession.Field<System.Windows.Forms.Button>(session.Editor, "button3").Enabled), "the map to load");
-        }
-
-        static System.Windows.Forms.TreeNode FindNode(System.Windows.Forms.TreeNodeCollection nodes, string text)
-        {
-            foreach (System.Windows.Forms.TreeNode n in nodes)
-            {
-                if (n.Text == text) return n;
-                System.Windows.Forms.TreeNode found = FindNode(n.Nodes, text);
-                if (found != null) return found;
-            }
-            return null;
         }
 
         [Fact]
