@@ -203,6 +203,10 @@ static void count_changed(void)
     if (ev) *V(num_entities) = nents * ONE;
 }
 
+/* An ended entity leaves the list, but its record stays allocated until the next engine_open:
+ * the editor still writes through handles of entities it has removed. */
+static Node *ended;
+
 static void end_node(Node *n)
 {
     if (n->prev) n->prev->next = n->next; else head = n->next;
@@ -211,7 +215,16 @@ static void end_node(Node *n)
     count_changed();
     free(n->file);
     free(n->skins);
-    free(n);
+    n->file = NULL;
+    n->skins = NULL;
+    n->nskins = 0;
+    n->next = ended;
+    ended = n;
+}
+
+static void free_ended(void)
+{
+    while (ended) { Node *n = ended; ended = n->next; free(n); }
 }
 
 static void end_from(long after_serial)
@@ -290,6 +303,7 @@ ENGINE_VARS *engine_open(char *commandline, void *callback)
     if (is_open) { pthread_mutex_unlock(&lk); return ev; }
     if (ev) { /* a fresh engine after engine_close: drop the old one */
         end_from(-1);
+        free_ended();
         free_block();
     }
     ev = calloc(1, sizeof *ev);
@@ -600,9 +614,13 @@ var str_remove(STRING *s)
     return 0;
 }
 
-/* The entity's file name as given to ent_create ("" when none or not a live entity). */
+/* The entity's file name as given to ent_create ("" when none or not a live entity), into s or,
+ * when s is NULL, into the calling thread's temporary string, as the engine's temporary strings
+ * are reused. */
 static STRING *str_for_ent(STRING *s, ENTITY *e, int strip_folder)
 {
+    static __thread STRING *temporary;
+    if (!s) s = temporary = str_put(temporary, "");
     pthread_mutex_lock(&lk);
     Node *n = find_live(e);
     char *file = strdup(n && n->file ? n->file : "");
