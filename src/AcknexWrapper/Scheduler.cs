@@ -828,12 +828,14 @@ namespace AcknexWrapper
 				AddToScheduleList(EarlyScheduleList, EarlyAddToScheduleList);
 				AddToScheduleList(NormalScheduleList, NormalAddToScheduleList);
 				// The cross-thread queues are drained here. The first step of each queued routine
-				// runs now, on the scheduler thread, inside this lock.
+				// runs now, on the scheduler thread, inside this lock; a routine it queues in turn
+				// waits for the next drain.
 				lock (lockObject) {
-					foreach (EventVoid functionToAdd in AddFunctionsThreadSafeList) {
+					LinkedList<EventVoid> functionsToAdd = AddFunctionsThreadSafeList;
+					AddFunctionsThreadSafeList = new System.Collections.Generic.LinkedList<EventVoid>();
+					foreach (EventVoid functionToAdd in functionsToAdd) {
 						AddEventVoid(functionToAdd);
 					}
-					AddFunctionsThreadSafeList.Clear();
 					foreach (ScheduleEventObjectPair eventObject in AddObjectFunctionsThreadSafeList) {
 						AddEventObject(eventObject.eventObject, eventObject.parameter);
 					}

@@ -246,7 +246,7 @@ namespace VRPGText
 					}
 					else if (placeholder.tileType == 5)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\StepFlat.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Step.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
 					else if (placeholder.tileType == 6)

@@ -119,8 +119,8 @@ namespace VRPGText
             // after ent_create.
             tempTile = blockUndoList[blockUndoList.Count - 1];
 
-            // Types 5 and 6 both recreate StepFlat.mdl. A type outside 1 to 7 creates nothing, but
-            // its record is still popped below.
+            // Type 5 recreates Step.mdl, type 6 StepFlat.mdl. A type outside 1 to 7 creates nothing,
+            // but its record is still popped below.
             if (tempTile.tileType == 1)
             {
                 ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "Tile.mdl", new Vector((double)tempTile.position.x, (double)tempTile.position.y, (double)tempTile.position.z), block_Mode_Recreate);
@@ -139,7 +139,7 @@ namespace VRPGText
             }
             else if (tempTile.tileType == 5)
             {
-                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "StepFlat.mdl", new Vector((double)tempTile.position.x, (double)tempTile.position.y, (double)tempTile.position.z), block_Mode_Recreate);
+                ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\" + "Step.mdl", new Vector((double)tempTile.position.x, (double)tempTile.position.y, (double)tempTile.position.z), block_Mode_Recreate);
             }
             else if (tempTile.tileType == 6)
             {

@@ -545,6 +545,7 @@ namespace VRPGText
 				// "<name>_n.png" to decide whether a normal map exists.
 				if (File.Exists(yed_Ptr.returnPath() + "\\Textures\\" + textureView.SelectedItems[0].Text.Substring(0, textureView.SelectedItems[0].Text.Length - 4) + "_n.png"))
 				{
+					useNormalMap_checkBox.Enabled = true;
 					normalMapExists_Label.ForeColor = Color.Green;
 					normalMapExists_Label.Text = "Ready";
 					normalMapExists_Label.Font = new Font(normalMapExists_Label.Font, FontStyle.Bold);
@@ -552,8 +553,7 @@ namespace VRPGText
 				else
 				{
 					normalMapExists_Label.ForeColor = Color.Black;
-					// The checkbox is only disabled in the not-found branch. Nothing in this
-					// handler re-enables it when a normal map is found.
+					// Without a normal map the checkbox is disabled; the found branch enables it.
 					useNormalMap_checkBox.Enabled = false;
 					useNormalMap_checkBox.Checked = false;
 					normalMapExists_Label.Text = "Not Ready";

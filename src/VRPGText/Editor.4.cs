@@ -2386,8 +2386,7 @@ namespace VRPGText
         {
             if (blockUndoList.Count < 1)
                 return;
-            // Only the newest entry is read; it is never taken off the list, so every press
-            // repeats the same undo.
+            // Only the newest entry is read; Undoing and UndoingTile take it off the list.
             if (blockUndoList[blockUndoList.Count - 1].marked.Equals("Delete"))
             {
                 Scheduler.AddEventVoidThreadSafe(new EventVoid(UndoingTile));

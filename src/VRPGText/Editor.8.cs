@@ -332,9 +332,9 @@ namespace VRPGText
 							}
 
 
-				// Key 0 reads the hit x through c_trace and passes it, rounded to whole 128-unit
+				// Key 0 reads the hit point through c_trace and passes it, rounded to whole 128-unit
 				// cells, to fillEmptySpace. For example, target.x = 200 gives 200/128 = 1.5625,
-				// which rounds to 2. Both arguments are computed from target.x.
+				// which rounds to 2.
 				if (EngVar.key_0)
 				{
 					Vector you = new Vector();
@@ -344,7 +344,7 @@ namespace VRPGText
 					ENTITY.c_trace(EngVar.camera.xyz, mouse_click, 4112);
 
 					double fe = Math.Round((EngVar.target.x / 128), 0, MidpointRounding.AwayFromZero);
-					double zExtra = Math.Round((EngVar.target.x / 128), 0, MidpointRounding.AwayFromZero);
+					double zExtra = Math.Round((EngVar.target.y / 128), 0, MidpointRounding.AwayFromZero);
 					fillEmptySpace(fe, zExtra);
 					// A 20-tick wait after filling keeps a held key from triggering the fill again
 					// every frame.

@@ -443,7 +443,7 @@ namespace VRPGText
                                     else if (CylinderTile.Checked == true)
                                     {
                                         tileType = 3;
-                                        ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Cylinder.wmb",
+                                        ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Cylinder.mdl",
                                                         new Vector(x * 128, y * 128, EngVar.target.z),
                                                         block_Mode
                                                        );
@@ -451,7 +451,7 @@ namespace VRPGText
                                     else if (flatCylinderTile.Checked == true)
                                     {
                                         tileType = 4;
-                                        ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\FlatCylinder.wmb",
+                                        ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\FlatCylinder.mdl",
                                                         new Vector(x * 128, y * 128, EngVar.target.z),
                                                         block_Mode
                                                        );
@@ -480,6 +480,7 @@ namespace VRPGText
                         fillEmptySpace(x, y + 1);
                         fillEmptySpace(x, y - 1);
                     }
+                    else fillEmptySpace_ON = false;
 
         }
         #endregion

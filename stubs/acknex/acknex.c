@@ -19,6 +19,7 @@
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
+#include <sys/stat.h>
 
 #include "acknex_vars.h"
 
@@ -251,10 +252,22 @@ static int slot_of(const char *name)
     return -1;
 }
 
-/* Reads ACKNEX_INPUT: lines "<frame> <variable>=<value>[,<value>,<value>]". */
+/* Reads ACKNEX_INPUT: lines "<frame> <variable>=<value>[,<value>,<value>]"; again whenever the
+ * file changes, so that input can be added while the engine runs. */
+static struct stat input_seen;
+
 static void load_input(void)
 {
     const char *path = getenv("ACKNEX_INPUT");
+    struct stat now;
+    if (!path || !*path || stat(path, &now)) memset(&now, 0, sizeof now);
+    if (now.st_mtim.tv_sec == input_seen.st_mtim.tv_sec && now.st_mtim.tv_nsec == input_seen.st_mtim.tv_nsec
+        && now.st_size == input_seen.st_size && now.st_ino == input_seen.st_ino)
+        return;
+    input_seen = now;
+    free(inputs);
+    inputs = NULL;
+    ninputs = 0;
     FILE *f = path && *path ? fopen(path, "r") : NULL;
     char line[512], name[128];
     if (!f) {
@@ -324,6 +337,7 @@ ENGINE_VARS *engine_open(char *commandline, void *callback)
     ignore_mask = 0;
     frame_no = 0;
     is_open = 1;
+    input_seen.st_ino = (ino_t)-1; /* read the input file afresh */
     load_input();
     clock_gettime(CLOCK_MONOTONIC, &last_frame);
     pthread_mutex_unlock(&lk);
@@ -427,6 +441,7 @@ int engine_frame(void)
     *V(total_frames) = (var)(frame_no * ONE);
 
     /* the window's input, from the ACKNEX_INPUT script */
+    load_input();
     for (int i = 0; i < ninputs; i++) {
         const Input *in = &inputs[i];
         void **slots = (void **)ev;

@@ -27,16 +27,13 @@ namespace YED.Tests
         /// A fresh copy of the workspace, or, to restart the editor, the workspace of an earlier
         /// session (which is then kept).
         /// </summary>
-        public EditorSession(string inputLines = null, string workspace = null)
+        public EditorSession(string workspace = null)
         {
             keepWorkspace = workspace != null;
             Workspace = workspace ?? NewWorkspace();
             Environment.CurrentDirectory = Workspace;
-            if (inputLines != null)
-            {
-                File.WriteAllText(Path.Combine(Workspace, "input.txt"), inputLines);
-                Environment.SetEnvironmentVariable("ACKNEX_INPUT", Path.Combine(Workspace, "input.txt"));
-            }
+            File.WriteAllText(InputFile, "");
+            Environment.SetEnvironmentVariable("ACKNEX_INPUT", InputFile);
             Exception failure = null;
             ManualResetEvent created = new ManualResetEvent(false);
             uiThread = new Thread(() =>
@@ -78,6 +75,36 @@ namespace YED.Tests
         {
             action();
             yield break;
+        }
+
+        string InputFile => Path.Combine(Workspace, "input.txt");
+
+        /// <summary>
+        /// The engine window's mouse and keys: adds lines "&lt;frames from now&gt; variable=value" to
+        /// the engine's ACKNEX_INPUT file, and waits until the last of them has been applied.
+        /// </summary>
+        public void Input(params string[] lines)
+        {
+            double now = 0;
+            OnEngine(() => now = EngVar.total_frames);
+            int last = 0;
+            foreach (string line in lines)
+            {
+                string[] parts = line.Split(new[] { ' ' }, 2);
+                last = Math.Max(last, int.Parse(parts[0]));
+                File.AppendAllText(InputFile, (now + 5 + int.Parse(parts[0])) + " " + parts[1] + "\n");
+            }
+            WaitFor(() => EngVar.total_frames > now + 5 + last, "the input to be applied");
+        }
+
+        /// <summary>A left click at the screen's centre, released four engine frames later.</summary>
+        public void Click(string button = "mouse_left") => Input("0 mouse_cursor=400,300", "0 " + button + "=1", "4 " + button + "=0");
+
+        /// <summary>Puts the camera above (x, y), looking down, as a loaded map starts it.</summary>
+        public void CameraAbove(double x, double y)
+        {
+            OnEngine(() => { EngVar.camera.x = x; EngVar.camera.y = y; EngVar.camera.z = 1000; EngVar.camera.pan = 0; EngVar.camera.tilt = -90; });
+            Input("0 mouse_cursor=400,300");
         }
 
         /// <summary>Waits for the given number of the Scheduler's frames.</summary>

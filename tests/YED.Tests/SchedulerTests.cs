@@ -42,13 +42,20 @@ namespace YED.Tests
 
         IEnumerable<ScheduleMethod> queued()
         {
+            // Queued in turn from the scheduler's thread, while the queue is being drained.
+            Scheduler.AddEventVoidThreadSafe(closing);
+            yield break;
+        }
+
+        IEnumerable<ScheduleMethod> closing()
+        {
             queuedRoutineRan = true;
             Scheduler.CloseEngineAndScheduler();
             yield break;
         }
 
         [Fact]
-        public void ARoutineQueuedFromAnotherThreadRunsAndClosingEndsTheLoop()
+        public void RoutinesQueuedFromAnotherThreadRunAndClosingEndsTheLoop()
         {
             EngFun.engine_open(null, null);
             Thread other = new Thread(() => { Thread.Sleep(100); Scheduler.AddEventVoidThreadSafe(queued); });
