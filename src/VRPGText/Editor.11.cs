@@ -272,6 +272,7 @@ namespace VRPGText {
 			entityTranslucent.BeginInvoke((Action) (() => {
 				entityTranslucent.Refresh();
 				entityTranslucent.Invalidate();}));
+			entityTranslucent.BeginInvoke(new Action(fa));
 			yield break;
 		}
 		/// <summary>
@@ -308,6 +309,7 @@ namespace VRPGText {
 				}
 			}
 			entityOverlay.BeginInvoke((Action) (() => entityOverlay.Refresh()));
+			entityOverlay.BeginInvoke(new Action(fb));
 			yield break;
 		}
 		/// <summary>
@@ -344,6 +346,7 @@ namespace VRPGText {
 				}
 			}
 			entityPassable.BeginInvoke((Action) (() => entityPassable.Refresh()));
+			entityPassable.BeginInvoke(new Action(fc));
 			yield break;
 		}
 	}

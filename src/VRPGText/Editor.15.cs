@@ -109,6 +109,7 @@ namespace VRPGText
             }
 
             entityUndo_button.BeginInvoke(new Action(() =>  entityUndo_button.BackColor = SystemColors.Control));
+            entityUndo_button.BeginInvoke(new Action(cc));
         }
 
         private IEnumerable<ScheduleMethod> UndoingTile()
@@ -199,8 +200,8 @@ namespace VRPGText
                     }
                 }
             }
-            // The translucent box is re-enabled on every path, including when nothing is selected.
-            entityTranslucent.BeginInvoke(new Action(() => entityTranslucent.Enabled = true));
+            // The invisible box is re-enabled on every path, including when nothing is selected.
+            entityInvisible_CheckBox.BeginInvoke(new Action(ga));
             yield break;
         }
 

@@ -180,7 +180,6 @@ namespace VRPGText
                 Fog = new Editor_Fog(yed_Ptr);
                 EntityPosition = new Editor_EntityPosition(this);
                 this.customSkin = new Editor_Entity_Custom_Skin(this);
-                if (eventList != null) eventList.Clear();
 
 
 
@@ -595,7 +594,7 @@ namespace VRPGText
                 {
                     if (eve.name.Equals(whichEventForMapEditor.Text))
                     {
-                        temp = eve.fullID;
+                        temp = eve.name;
                         break;
                     }
                 }

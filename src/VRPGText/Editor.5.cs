@@ -166,9 +166,9 @@ namespace VRPGText
             if (entityUndoList.Count < 1) return;
             // Invoked onto the control's UI thread so the button can be disabled from whatever
             // thread runs this.
-            undo_button.BeginInvoke((Action)(delegate
+            entityUndo_button.BeginInvoke((Action)(delegate
             {
-                undo_button.Enabled = false;
+                entityUndo_button.Enabled = false;
             }));
             // A deleted entity is recreated from the stored model and position. A created one is
             // removed through the scheduler.
@@ -181,7 +181,7 @@ namespace VRPGText
             // The checkbox stays disabled until the scheduled change has run, so two toggles
             // cannot overlap.
             entityInvisible_CheckBox.Enabled = false;
-            Scheduler.AddEventVoidThreadSafe(entityInvisible_Scheduling);
+            Scheduler.AddEventVoidThreadSafe(EntFlags);
         }
         private IEnumerable<ScheduleMethod> entityInvisible_Scheduling()
         {

@@ -143,6 +143,8 @@ namespace VRPGText
                 entityUndoList[entityUndoList.Count - 1].scale,
                 entityUndoList[entityUndoList.Count - 1].flags,
                 entityUndoList[entityUndoList.Count - 1].event_);
+            // As when placing, skills[18] links the entity to the record just added.
+            tempUndoEnt.skills[18] = current_Map_Object.entityList[current_Map_Object.entityList.Count - 1].id;
 
             // Removing the entry only after addNewEntity keeps the undo list and the map object in
             // step, so each undo restores one object exactly once.

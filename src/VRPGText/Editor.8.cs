@@ -326,6 +326,7 @@ namespace VRPGText
 										// disappears visually even while the removal completes.
 										entityToRemove.INVISIBLE = true;
 										entityToRemove.ent_purge();
+										removeEntity(entityToRemove.skills[18], current_Map_Object);
 										entityToRemove.ent_remove();
 									}
 								}

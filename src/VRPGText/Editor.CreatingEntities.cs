@@ -164,22 +164,22 @@ namespace VRPGText
 							ent_pan = thisEntity.pan;
 						}
 						var tempVec = new vector();
-						// The colour, light and player values are read through BeginInvoke on the
-						// UI thread.
-						entityRedVecTrack.BeginInvoke(new Action(() =>
+						// The colour, light and player values are read through Invoke on the UI
+						// thread, so they are in place before the record is added.
+						entityRedVecTrack.Invoke(new Action(() =>
 							tempVec.x = decimal.Parse(entityRedVecTrack.Value.ToString())
 						));
-						entityGreenVecTrack.BeginInvoke(new Action(() =>
+						entityGreenVecTrack.Invoke(new Action(() =>
 							tempVec.y = decimal.Parse(entityGreenVecTrack.Value.ToString())
 						));
-						entityBlueVecTrack.BeginInvoke(new Action(() =>
+						entityBlueVecTrack.Invoke(new Action(() =>
 							tempVec.z = decimal.Parse(entityBlueVecTrack.Value.ToString())
 						));
 						var tempLight = 0;
-						entityBlueVecTrack.BeginInvoke(new Action(() =>
+						entityBlueVecTrack.Invoke(new Action(() =>
 							tempLight = Convert.ToInt32(entityLightrange_trackbar.Value)
 						));
-						entity_Player.BeginInvoke(new Action(cd));
+						entity_Player.Invoke(new Action(cd));
 						current_Map_Object.addNewEntity(
 							thisEntity.str_for_entfile(),
 							lightRange_checkBox.Checked,

@@ -402,14 +402,26 @@ static double ray_box(const ENTITY *e, const double o[3], const double d[3], dou
 }
 
 /* Nearest live entity on the ray, skipping ignored groups (caller holds lk). */
+/* Trace modes the stand-in follows: entities skipped by the trace. */
+#define IGNORE_ME 1
+#define IGNORE_YOU 2
+#define IGNORE_PASSABLE 4
+#define IGNORE_FLAG2 0x200000
+#define FLAG2 2
+#define PASSABLE (1 << 9)
+
 static Node *nearest_ent(const double o[3], const double d[3], double tmax, uint32_t ignore,
-                         double *tbest, double nrm[3])
+                         double *tbest, double nrm[3], var mode)
 {
     Node *best = NULL;
     double n[3];
+    const ENTITY *me = ev && (mode & IGNORE_ME) ? P(me) : NULL, *you = ev && (mode & IGNORE_YOU) ? P(you) : NULL;
     for (Node *e = head; e; e = e->next) {
         var g = e->e.group;
         if (g > 0 && g % ONE == 0 && g / ONE <= 31 && ((ignore >> (g / ONE)) & 1)) continue;
+        if (&e->e == me || &e->e == you || ((mode & IGNORE_PASSABLE) && (e->e.flags & PASSABLE))
+            || ((mode & IGNORE_FLAG2) && (e->e.flags & FLAG2)))
+            continue;
         double t = ray_box(&e->e, o, d, tmax, n);
         if (t > 0 && t < *tbest) {
             *tbest = t; best = e;
@@ -463,7 +475,7 @@ int engine_frame(void)
         pos3d[0] = cam->x; pos3d[1] = cam->y; pos3d[2] = cam->z;
         for (int i = 0; i < 3; i++) dir3d[i] = tovar(d[i]);
         pthread_mutex_lock(&lk);
-        Node *e = nearest_ent(o, d, INFINITY, 0, &t, n);
+        Node *e = nearest_ent(o, d, INFINITY, 0, &t, n, 0);
         P(mouse_ent) = e ? &e->e : NULL;
         pthread_mutex_unlock(&lk);
     }
@@ -563,7 +575,15 @@ var ptr_remove(void *p)
 
 var ent_remove(ENTITY *e) { return ptr_remove(e); }
 var ent_purge(ENTITY *e) { (void)e; return 0; }
-var ent_reload(ENTITY *e) { (void)e; return 0; }
+/* Back to the model file's own skins, which the stand-in doesn't load: the skins set are dropped. */
+var ent_reload(ENTITY *e)
+{
+    pthread_mutex_lock(&lk);
+    Node *n = find_live(e);
+    if (n) { free(n->skins); n->skins = NULL; n->nskins = 0; }
+    pthread_mutex_unlock(&lk);
+    return 0;
+}
 
 ENTITY *ent_cloneskin(ENTITY *e)
 {
@@ -738,14 +758,13 @@ var c_ignore(var group, ...)
 
 var c_trace(VECTOR *from, VECTOR *to, var mode)
 {
-    (void)mode;
     if (!from || !to) return 0;
     double o[3] = {from->x / (double)ONE, from->y / (double)ONE, from->z / (double)ONE};
     double d[3] = {(to->x - (double)from->x) / ONE, (to->y - (double)from->y) / ONE,
                    (to->z - (double)from->z) / ONE};
     double t = INFINITY, nrm[3] = {0, 0, 0};
     pthread_mutex_lock(&lk);
-    Node *n = nearest_ent(o, d, 1, ignore_mask, &t, nrm);
+    Node *n = nearest_ent(o, d, 1, ignore_mask, &t, nrm, mode / ONE); /* the mode is a var */
     ignore_mask = 0;
     if (o[2] != 0 && d[2] != 0) { /* the ground plane z = 0 */
         double tg = -o[2] / d[2];

@@ -32,6 +32,11 @@ namespace YED.Tests
             keepWorkspace = workspace != null;
             Workspace = workspace ?? NewWorkspace();
             Environment.CurrentDirectory = Workspace;
+            // The editor keeps state in static fields, which a program starts with afresh.
+            typeof(Editor).TypeInitializer.Invoke(null, null);
+            typeof(Editor_Speed_Values).TypeInitializer.Invoke(null, null);
+            Editor.flyingEntity = null;
+            Editor.TextureNow = null;
             File.WriteAllText(InputFile, "");
             Environment.SetEnvironmentVariable("ACKNEX_INPUT", InputFile);
             Exception failure = null;
@@ -187,7 +192,7 @@ namespace YED.Tests
         public void Dispose()
         {
             if (Editor != null && uiThread.IsAlive) OnForm(() => Editor.Close());
-            uiThread.Join(20000);
+            if (!uiThread.Join(20000)) throw new TimeoutException("the editor's window to close");
             if (!Scheduler.EngineClosed) Scheduler.CloseEngineAndScheduler();
             WaitFor(() => Scheduler.EngineClosed, "the engine to close");
             Environment.SetEnvironmentVariable("ACKNEX_INPUT", null);

@@ -90,7 +90,6 @@ namespace YED.Tests
                 Assert.Contains("<string>0001_Town</string>", project);
                 Assert.Contains("<entity_move>7</entity_move>", project);
             }
-            Editor_Speed_Values.ent_Push = 5;
             using (EditorSession session = new EditorSession(workspace: workspace))
             {
                 LoadMap(session, "0001_Town.ymp");
@@ -98,7 +97,6 @@ namespace YED.Tests
                 Assert.Equal(placed, Placed(session));
                 Assert.Equal(7, Editor_Speed_Values.ent_Push);
             }
-            Editor_Speed_Values.ent_Push = 5;
             Directory.Delete(workspace, true);
         }
     }
