@@ -264,7 +264,7 @@ namespace VRPGText
                 EngVar.you = ENTITY.ent_next(null);
                 while (EngVar.you != null)
                 {
-                    if (EngVar.you.str_for_entname().Equals("ENVITUBE.MDL"))
+                    if (EngVar.you.str_for_entname().Equals("ENVITUBE.MDL", StringComparison.OrdinalIgnoreCase))
                     {
                         EngVar.you.z -= skyLevel;
                         if (current_Map_Object != null)

@@ -27,7 +27,7 @@ namespace VRPGText
 				EngVar.you = ENTITY.ent_next(null);
 				while (EngVar.you != null)
 				{
-					if (EngVar.you.str_for_entname().Equals("ENVITUBE.MDL"))
+					if (EngVar.you.str_for_entname().Equals("ENVITUBE.MDL", StringComparison.OrdinalIgnoreCase))
 					{
 						EngVar.you.z = EngVar.you.z + skyLevel;
 						if (current_Map_Object != null)
@@ -296,7 +296,7 @@ namespace VRPGText
 				{
 					// The sky and ground are detected by the entity's file name; a sky found here
 					// is reused, and a new one is created only when none exists.
-					if (EngVar.you.str_for_entname().Equals("ENVITUBE.MDL"))
+					if (EngVar.you.str_for_entname().Equals("ENVITUBE.MDL", StringComparison.OrdinalIgnoreCase))
 					{
 						checkForSky = true;
 						skyEntity = EngVar.you;

@@ -497,15 +497,6 @@ namespace VRPGText
 					EngVar.camera.z += Editor_Speed_Values.map_Lift;
 				}
 
-				if (EngVar.key_pgup && EngVar.key_shiftr)
-				{
-					EngVar.camera.z += Editor_Speed_Values.map_LiftFast;
-				}
-				else if (EngVar.key_pgup && !EngVar.key_shiftr)
-				{
-					EngVar.camera.z += Editor_Speed_Values.map_Lift;
-				}
-
 				// mickey.z is the change in the mouse wheel since the last frame, and it is added
 				// directly to the camera height.
 				if (EngVar.mickey.z != 0)
