@@ -29,16 +29,12 @@ namespace YED.Tests
 
         static List<Editor_Tile> Tiles(EditorSession session) => session.Editor.current_Map_Object.tileList;
 
-        /// <summary>The engine entity of the tile record with this id.</summary>
+        /// <summary>The engine entity of the tile record with this id: file, position, pan, height.</summary>
         static string TileEntity(EditorSession session, int id)
         {
+            ENTITY e = session.EngineEntity(3, id);
             string found = null;
-            session.OnEngine(() =>
-            {
-                for (ENTITY e = ENTITY.ent_next(null); e != null; e = ENTITY.ent_next(e))
-                    if (e.skills[19] == 3 && e.skills[18] == id)
-                        found = $"{e.str_for_entname()} {e.x},{e.y},{e.z} {e.pan} {e.scale_z}";
-            });
+            if (e != null) session.OnEngine(() => found = $"{e.str_for_entname()} {e.x},{e.y},{e.z} {e.pan} {e.scale_z}");
             return found;
         }
 
@@ -62,23 +58,11 @@ namespace YED.Tests
             }
         }
 
-        /// <summary>The engine entity of the tile record with this id, on the engine thread.</summary>
-        static ENTITY Entity(EditorSession session, int id)
-        {
-            ENTITY found = null;
-            session.OnEngine(() =>
-            {
-                for (ENTITY e = ENTITY.ent_next(null); e != null; e = ENTITY.ent_next(e))
-                    if (e.skills[19] == 3 && e.skills[18] == id) found = e;
-            });
-            return found;
-        }
-
         static bool Marked(EditorSession session, int id)
         {
             bool marked = false;
             MATERIAL highlight = EditorSession.Field<MATERIAL>(session.Editor, "markedEntityPicture");
-            ENTITY tile = Entity(session, id);
+            ENTITY tile = session.EngineEntity(3, id);
             session.OnEngine(() => marked = tile.material == highlight);
             return marked;
         }
@@ -142,7 +126,7 @@ namespace YED.Tests
 
                 Assert.True(Tiles(session).Last().normalMap);
                 BMAP normal = null;
-                ENTITY tile = Entity(session, 5);
+                ENTITY tile = session.EngineEntity(3, 5);
                 session.OnEngine(() => normal = tile.ent_getskin(2));
                 Assert.Equal(session.Editor.BMAP_NORMAL_DICTIONARY["stone_n.png"], normal);
             }

@@ -112,6 +112,18 @@ namespace YED.Tests
             Input("0 mouse_cursor=400,300");
         }
 
+        /// <summary>The engine entity of a map record (kind 3: a tile, 2: a model), or null.</summary>
+        public ENTITY EngineEntity(int kind, int id)
+        {
+            ENTITY found = null;
+            OnEngine(() =>
+            {
+                for (ENTITY e = ENTITY.ent_next(null); e != null; e = ENTITY.ent_next(e))
+                    if (e.skills[19] == kind && e.skills[18] == id) found = e;
+            });
+            return found;
+        }
+
         /// <summary>Waits for the given number of the Scheduler's frames.</summary>
         public void Frames(int count)
         {

@@ -26,21 +26,9 @@ namespace YED.Tests
 
         static List<Editor_Entity> Records(EditorSession session) => session.Editor.current_Map_Object.entityList;
 
-        /// <summary>The engine entity of the record with this id, on the engine thread.</summary>
-        static ENTITY Entity(EditorSession session, int id)
-        {
-            ENTITY found = null;
-            session.OnEngine(() =>
-            {
-                for (ENTITY e = ENTITY.ent_next(null); e != null; e = ENTITY.ent_next(e))
-                    if (e.skills[19] == 2 && e.skills[18] == id) found = e;
-            });
-            return found;
-        }
-
         static T OnEntity<T>(EditorSession session, int id, Func<ENTITY, T> read)
         {
-            ENTITY entity = Entity(session, id);
+            ENTITY entity = session.EngineEntity(2, id);
             T value = default(T);
             session.OnEngine(() => value = read(entity));
             return value;
@@ -118,7 +106,7 @@ namespace YED.Tests
 
                 session.Input("0 key_del=1", "4 key_del=0");
                 session.WaitFor(() => Records(session).Count == 0, "the deletion");
-                Assert.Null(Entity(session, 1));
+                Assert.Null(session.EngineEntity(2, 1));
                 Assert.Equal("Delete", session.Editor.entityUndoList.Last().marked);
             }
         }
@@ -135,8 +123,8 @@ namespace YED.Tests
                 Select(session, 256, 0, 1);
                 session.Input("0 key_shiftl=1", "0 key_del=1", "4 key_del=0", "4 key_shiftl=0");
                 session.WaitFor(() => Records(session).Count == 0, "the removal");
-                Assert.Null(Entity(session, 1));
-                Assert.Null(Entity(session, 2));
+                Assert.Null(session.EngineEntity(2, 1));
+                Assert.Null(session.EngineEntity(2, 2));
             }
         }
 
@@ -229,7 +217,7 @@ namespace YED.Tests
                 Place(session, -256, -256);
                 session.Handler("entityUndo_button_Click");
                 session.WaitFor(() => Records(session).Count == 1, "the placement undone");
-                Assert.Null(Entity(session, 2));
+                Assert.Null(session.EngineEntity(2, 2));
                 Assert.Empty(session.Editor.entityUndoList);
 
                 session.OnForm(() => Control<CheckBox>(session, "Place_Mode_checkBox").Checked = false);
