@@ -32,6 +32,22 @@ namespace YED.Tests
         }
 
         [Fact]
+        public void EachToolWindowOpensFromItsIcon()
+        {
+            using (EditorSession session = Loaded())
+            {
+                session.Handler("sky_Icon_Click");
+                session.Handler("sun_Icon_Click");
+                session.Handler("fog_Icon_Click");
+                session.Handler("entityRotation_Icon_Click");
+                session.Handler("config_Icon_Click");
+
+                Assert.Equal("True True True True True", session.OnForm(() => string.Join(" ", Control<Form>(session.Editor, "Editor_Sky").Visible,
+                    session.Editor.Sunlight.Visible, session.Editor.Fog.Visible, session.Editor.EntityPosition.Visible, Editor.Editor_Speed.Visible)));
+            }
+        }
+
+        [Fact]
         public void TheCameraKeysAndTheRotateButtonMoveTheCamera()
         {
             using (EditorSession session = Loaded())
