@@ -167,9 +167,11 @@ namespace VRPGText
                 container.Expand();
                 yrpg_Ptr.setTreeIcons();
             }
-            else if (!map.size.Equals(oldSize) || map.customSizeX != oldSizeX || map.customSizeY != oldSizeY)
+            else if (!map.size.Equals(oldSize) || map.customSizeX != oldSizeX || map.customSizeY != oldSizeY
+                || (map.size.Equals("Custom") && map.gridLine.Count == 0))
             {
-                // The open map's ground follows its new size.
+                // The open map's ground follows its new size; a Custom map made in create mode
+                // gets its grid here.
                 if (map.size.Equals("Custom")) Scheduler.AddEventVoidThreadSafe(yrpg_Ptr.create_localForeign_terrain);
                 else Scheduler.AddEventVoidThreadSafe(yrpg_Ptr.create_interface_terrain);
             }
