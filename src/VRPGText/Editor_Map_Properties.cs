@@ -56,17 +56,9 @@ namespace VRPGText
             customSizeY_numericUpDown = add(number(1, 256, map.customSizeY), "Custom size y", 3, 80);
             customSizeX_numericUpDown.Enabled = customSizeY_numericUpDown.Enabled = size_comboBox.Text.Equals("Custom");
 
-            music_comboBox = add(new ComboBox(), "Music", 4, 170);
-            Editor.check_CbItems(music_comboBox, yrpg_Ptr.returnPath() + "\\Music", "*.*");
-            music_comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            music_comboBox.SelectedItem = map.mapMusic;
-            addChooser(4, false);
+            music_comboBox = addSoundChoice("Music", 4, map.mapMusic, false);
             musicVolume_numericUpDown = add(number(0, 100, map.musicVolume), "Music volume", 5, 60);
-            environmentSound_comboBox = add(new ComboBox(), "Environment sound", 6, 170);
-            Editor.check_CbItems(environmentSound_comboBox, yrpg_Ptr.returnPath() + "\\Sounds", "*.*");
-            environmentSound_comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            environmentSound_comboBox.SelectedItem = map.enviSound;
-            addChooser(6, true);
+            environmentSound_comboBox = addSoundChoice("Environment sound", 6, map.enviSound, true);
             enviSoundVolume_numericUpDown = add(number(0, 100, map.enviVolume), "Sound volume", 7, 60);
 
             encounter_checkBox = add(new CheckBox(), "Encounters", 8, 20);
@@ -111,22 +103,28 @@ namespace VRPGText
         }
 
         /// <summary>
-        /// A button that opens the music player (Form2) on the Music or Sounds folder; choosing a
-        /// file and a volume there writes them into this dialog.
+        /// A list of the Music or Sounds folder's files, and a button that opens the music player
+        /// (Form2) on that folder; choosing a file and a volume there writes them into this dialog.
         /// </summary>
-        private void addChooser(int row, bool enviSound)
+        private ComboBox addSoundChoice(string caption, int row, string selected, bool enviSound)
         {
+            string folder = yrpg_Ptr.returnPath() + (enviSound ? "\\Sounds" : "\\Music");
+            ComboBox files = add(new ComboBox(), caption, row, 170);
+            Editor.check_CbItems(files, folder, "*.*");
+            files.DropDownStyle = ComboBoxStyle.DropDownList;
+            files.SelectedItem = selected;
             Button choose = new Button();
             choose.Text = "...";
             choose.SetBounds(315, 10 + row * 26, 30, 22);
             choose.Click += (sender, e) =>
             {
-                Editor.check_LbItems(yrpg_Ptr.Form2.listBox7, yrpg_Ptr.returnPath() + (enviSound ? "\\Sounds" : "\\Music"), "*.*");
+                Editor.check_LbItems(yrpg_Ptr.Form2.listBox7, folder, "*.*");
                 yrpg_Ptr.Form2.envi_Sound = enviSound;
                 yrpg_Ptr.Form2.map_Music = !enviSound;
                 yrpg_Ptr.Form2.Show();
             };
             this.Controls.Add(choose);
+            return files;
         }
 
         private void ok_Click(object sender, EventArgs e)

@@ -655,7 +655,7 @@ var str_remove(STRING *s)
 static STRING *str_for_ent(STRING *s, ENTITY *e, int strip_folder)
 {
     static __thread STRING *temporary;
-    if (!s) s = temporary = str_put(temporary, "");
+    if (!s) s = temporary = temporary ? temporary : calloc(1, sizeof *temporary);
     pthread_mutex_lock(&lk);
     Node *n = find_live(e);
     char *file = strdup(n && n->file ? n->file : "");

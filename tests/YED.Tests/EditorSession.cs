@@ -144,9 +144,6 @@ namespace YED.Tests
         public static T Field<T>(object target, string name) =>
             (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
 
-        public static void SetField(object target, string name, object value) =>
-            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).SetValue(target, value);
-
         /// <summary>Calls one of the editor's handlers on the form's thread.</summary>
         public void Handler(string name, EventArgs args = null)
         {
