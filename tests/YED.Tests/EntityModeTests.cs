@@ -84,8 +84,9 @@ namespace YED.Tests
                 Assert.Equal("2 rock.mdl -256,-256 True 40 200,0,50 door_open",
                     $"{rock.id} {rock.model} {rock.position.x},{rock.position.y} {rock.lightRange_Active} {rock.lightStrength} {rock.lightRange_Value.x},{rock.lightRange_Value.y},{rock.lightRange_Value.z} {rock.event_}");
                 Assert.InRange(rock.scale, 1, 3);
-                Assert.Equal(rock.scale, OnEntity(session, 2, e => e.scale_x), 2);
-                Assert.Equal(rock.pan, OnEntity(session, 2, e => e.pan), 2);
+                // The engine keeps them as vars, to 1/1024.
+                Assert.Equal(rock.scale, OnEntity(session, 2, e => e.scale_x), 1.0 / 1024);
+                Assert.Equal(rock.pan, OnEntity(session, 2, e => e.pan), 1.0 / 1024);
                 Assert.Equal("Create", session.Editor.entityUndoList.Last().marked);
             }
         }
