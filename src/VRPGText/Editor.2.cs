@@ -249,7 +249,7 @@ namespace VRPGText
                     }
                 }
                 //Delete all non-associated map files
-                String[] allFiles = System.IO.Directory.GetFiles(@yed_Ptr.returnPath() + "\\Maps\\", "*.ymp").Select(f => f.Replace('/', '\\')).ToArray();
+                String[] allFiles = listFiles(@yed_Ptr.returnPath() + "\\Maps\\", "*.ymp");
                 foreach (String mapFile in allFiles)
                 {
                     String file = mapFile;

@@ -760,7 +760,7 @@ namespace VRPGText
 				imageList1.ImageSize = new Size(texture_width, texture_width);
 
 				int i = 0;
-				string[] files = Directory.GetFiles(yed_Ptr.returnPath() + "\\Textures\\", "*.png").Select(f => f.Replace('/', '\\')).ToArray();
+				string[] files = listFiles(yed_Ptr.returnPath() + "\\Textures\\", "*.png");
 				foreach (string file in files)
 				{
 					//Make sure not to add normal maps in case there are png maps

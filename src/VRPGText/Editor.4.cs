@@ -827,7 +827,7 @@ namespace VRPGText
         {
             this.Enabled = false;
             bool mapThere = false;
-            string[] dirs = Directory.GetFiles(yed_Ptr.returnPath() + "\\" + "Maps" + "\\", "*.ymp").Select(f => f.Replace('/', '\\')).ToArray();
+            string[] dirs = listFiles(yed_Ptr.returnPath() + "\\" + "Maps" + "\\", "*.ymp");
             foreach (string source in dirs)
             {
                 mapThere = false;
@@ -881,7 +881,7 @@ namespace VRPGText
                         }
             }
 
-           dirs = Directory.GetFiles(yed_Ptr.returnPath() + "\\" + "Maps" + "\\", "*.ymp").Select(f => f.Replace('/', '\\')).ToArray();
+           dirs = listFiles(yed_Ptr.returnPath() + "\\" + "Maps" + "\\", "*.ymp");
            foreach (string source in dirs)
             {
                 // Leftover temp_ files of current maps are removed only after they have been

@@ -129,7 +129,7 @@ namespace VRPGText
 
                     // Every saved map is scanned for a clash with the new name before any file is
                     // written.
-                    string[] allMaps = Directory.GetFiles(yed_Ptr.returnPath() + "\\Maps\\", "*.ymp").Select(f => f.Replace('/', '\\')).ToArray();
+                    string[] allMaps = listFiles(yed_Ptr.returnPath() + "\\Maps\\", "*.ymp");
                     foreach (string m in allMaps)
                     {
                         ymap currentMap = DeserializeXmlToYMAP(yed_Ptr.returnPath() + "\\Maps\\" + StringHelper.separateSlash(m));
@@ -143,7 +143,7 @@ namespace VRPGText
 
                     Before_Input = mapTree.SelectedNode.Text;
 
-                    allMaps = Directory.GetFiles(yed_Ptr.returnPath() + "\\Maps\\", "*.ymp").Select(f => f.Replace('/', '\\')).ToArray();
+                    allMaps = listFiles(yed_Ptr.returnPath() + "\\Maps\\", "*.ymp");
                     foreach (string m in allMaps)
                     {
                         ymap currentMap = DeserializeXmlToYMAP(yed_Ptr.returnPath() + "\\Maps\\" + StringHelper.separateSlash(m));

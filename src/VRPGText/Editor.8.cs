@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using System.Linq;
 using AcknexWrapper;
 
 namespace VRPGText
@@ -96,7 +95,7 @@ namespace VRPGText
 			BMAP_DICTIONARY = new Dictionary<string, BMAP>();
 			BMAP_NORMAL_DICTIONARY = new Dictionary<string, BMAP>();
 
-			string[] allTextures = Directory.GetFiles(yed_Ptr.returnPath() + "\\Textures\\", "*.png").Select(f => f.Replace('/', '\\')).ToArray();
+			string[] allTextures = listFiles(yed_Ptr.returnPath() + "\\Textures\\", "*.png");
 			foreach (string currentTexturePath in allTextures)
 			{
 				string s = currentTexturePath;
@@ -132,7 +131,7 @@ namespace VRPGText
 			// that name is in the folder, Add throws on the duplicate key.
 			BMAP_DICTIONARY.Add("YRPG_Template_Grid_Line.png", BMAP.bmap_create("YRPG_Template_Grid_Line.png"));
 			yed_Ptr.BMAP_SKY_DICTIONARY = new Dictionary<string, BMAP>();
-			allTextures = Directory.GetFiles(yed_Ptr.returnPath() + "\\Textures\\Skymap\\", "*.png").Select(f => f.Replace('/', '\\')).ToArray();
+			allTextures = listFiles(yed_Ptr.returnPath() + "\\Textures\\Skymap\\", "*.png");
 			foreach (string currentTexturePath in allTextures)
 			{
 				string s = currentTexturePath;

@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO;
+using System.Linq;
 using AcknexWrapper;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
@@ -211,6 +212,15 @@ namespace VRPGText
         public string justProjectTitle()
         {
             return justTitle;
+        }
+
+        /// <summary>
+        /// The files of a folder, with backslashes throughout: Mono with MONO_IOMAP joins the
+        /// folder and the file name with a slash, which the name helpers don't split on.
+        /// </summary>
+        public static string[] listFiles(string folder, string pattern)
+        {
+            return Directory.GetFiles(folder, pattern).Select(f => f.Replace('/', '\\')).ToArray();
         }
 
         public void setSkyTexture(string texture)

@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -61,7 +60,7 @@ namespace VRPGText
 			this.yrpg_Ptr = yrpg_Ptr;
 
 			// get the file names...
-			string[] files = System.IO.Directory.GetFiles(yrpg_Ptr.returnPath()+"\\Textures\\Skymap\\", "*.png").Select(f => f.Replace('/', '\\')).ToArray();
+			string[] files = Editor.listFiles(yrpg_Ptr.returnPath()+"\\Textures\\Skymap\\", "*.png");
 			// The designer sets a 16x16 size, but the initial list is shown at 128x128 to match
 			// the radio button that starts checked.
 			imageList1.ImageSize = new System.Drawing.Size(128,128);
@@ -158,7 +157,7 @@ namespace VRPGText
 					// its bitmap in imageList1.
 					this.i = 0;
 
-					string[] files = System.IO.Directory.GetFiles(yrpg_Ptr.returnPath()+"\\Textures\\Skymap\\", "*.png").Select(f => f.Replace('/', '\\')).ToArray();
+					string[] files = Editor.listFiles(yrpg_Ptr.returnPath()+"\\Textures\\Skymap\\", "*.png");
 					foreach (string path in files)
 					{
 						// Files ending in "_n.png" get no thumbnail and no list entry, so they can
