@@ -60,6 +60,29 @@ namespace VRPGText
         {
             string separatedDesignation = separateFromFirst(mapToCopy.Editor_Object_Save.mapDesignation, '_');
 
+            int counterH = findFreeMapNumber();
+            String format = "0000";
+            // The name is reserved in allMaps before the file is written, so the next paste sees
+            // the number as taken.
+            allMaps.Add(counterH.ToString(format) + "_" + separatedDesignation);
+            Editor_Object tempObjectMap = new Editor_Object(counterH.ToString(format) + "_" + separatedDesignation, SaveNodes(mapTree.SelectedNode), Editor_Input.sizeMap);
+
+            // This changes mapToCopy itself, so a later paste starts from the new designation.
+            mapToCopy.Editor_Object_Save.mapDesignation = counterH.ToString(format) + "_" + separatedDesignation;
+            mapToCopy.Editor_Object_Save.mapContainer = SaveNodes(mapTree.SelectedNode);
+
+            SerializeYMAPToXML(mapToCopy, yed_Ptr.returnPath() + "\\Maps\\" + mapToCopy.Editor_Object_Save.mapDesignation + ".ymp");
+            mapTree.SelectedNode.Nodes.Add(counterH.ToString(format) + "_" + separatedDesignation + ".ymp");
+            mapList.Add(new Editor_Object(separatedDesignation, ""));
+            setTreeIcons();
+        }
+
+        /// <summary>
+        /// The number that the next map's NNNN_ prefix takes: the lowest one that no map in
+        /// allMaps has.
+        /// </summary>
+        public int findFreeMapNumber()
+        {
             List<int> value = new List<int>();
             // The first four characters of every map name must parse as a 16-bit number, or
             // Convert.ToInt16 throws.
@@ -92,20 +115,7 @@ namespace VRPGText
             }
             // An empty map list skips the loop and leaves 0, so numbering starts at 1.
             if (counterH == 0) counterH = 1;
-            String format = "0000";
-            // The name is reserved in allMaps before the file is written, so the next paste sees
-            // the number as taken.
-            allMaps.Add(counterH.ToString(format) + "_" + separatedDesignation);
-            Editor_Object tempObjectMap = new Editor_Object(counterH.ToString(format) + "_" + separatedDesignation, SaveNodes(mapTree.SelectedNode), Editor_Input.sizeMap);
-
-            // This changes mapToCopy itself, so a later paste starts from the new designation.
-            mapToCopy.Editor_Object_Save.mapDesignation = counterH.ToString(format) + "_" + separatedDesignation;
-            mapToCopy.Editor_Object_Save.mapContainer = SaveNodes(mapTree.SelectedNode);
-
-            SerializeYMAPToXML(mapToCopy, yed_Ptr.returnPath() + "\\Maps\\" + mapToCopy.Editor_Object_Save.mapDesignation + ".ymp");
-            mapTree.SelectedNode.Nodes.Add(counterH.ToString(format) + "_" + separatedDesignation + ".ymp");
-            mapList.Add(new Editor_Object(separatedDesignation, ""));
-            setTreeIcons();
+            return counterH;
         }
 
         private void renameToolStripMenuItem_Click_1(object sender, EventArgs e)

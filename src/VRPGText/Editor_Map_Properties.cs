@@ -155,8 +155,7 @@ namespace VRPGText
             if (createMode)
             {
                 // The lowest free number, as pasting takes it.
-                int number = 1;
-                while (yrpg_Ptr.allMaps.Exists(m => m.StartsWith(number.ToString("0000") + "_"))) number++;
+                int number = yrpg_Ptr.findFreeMapNumber();
                 map.mapDesignation = number.ToString("0000") + "_" + designation;
                 map.mapContainer = yrpg_Ptr.SaveNodes(container);
                 yrpg_Ptr.allMaps.Add(map.mapDesignation);
