@@ -61,7 +61,8 @@ namespace AcknexWrapper
         private IntPtr smaskPointer = IntPtr.Zero;
         private IntPtr clipFactorPointer = IntPtr.Zero;
         private IntPtr string1Pointer = IntPtr.Zero;
-        private IntPtr string2Pointer = IntPtr.Zero;        private IntPtr[] skillPointers = new IntPtr[100];
+        private IntPtr string2Pointer = IntPtr.Zero;
+        private IntPtr[] skillPointers = new IntPtr[100];
         private VarIndexer skillIndexer;
         #endregion
 
@@ -142,8 +143,8 @@ namespace AcknexWrapper
             this.smaskPointer = IntPtr.Add(this.EngineObjectPointer, (int)Marshal.OffsetOf(typeof(NativeENTITY), "smask"));
             this.clipFactorPointer = IntPtr.Add(this.EngineObjectPointer, (int)Marshal.OffsetOf(typeof(NativeENTITY), "clipfactor"));
             this.string1Pointer = IntPtr.Add(this.EngineObjectPointer, (int)Marshal.OffsetOf(typeof(NativeENTITY), "string1"));
-            this.string2Pointer = IntPtr.Add(this.EngineObjectPointer, (int)Marshal.OffsetOf(typeof(NativeENTITY), "string2"));            IntPtr skillPointer = IntPtr.Add(this.EngineObjectPointer, (int)Marshal.OffsetOf(typeof(NativeENTITY), "skill"));
-            this.skillPointers = new IntPtr[100];
+            this.string2Pointer = IntPtr.Add(this.EngineObjectPointer, (int)Marshal.OffsetOf(typeof(NativeENTITY), "string2"));
+            IntPtr skillPointer = IntPtr.Add(this.EngineObjectPointer, (int)Marshal.OffsetOf(typeof(NativeENTITY), "skill"));
             for (int i = 0; i < 100; i++)
             {
                 this.skillPointers[i] = IntPtr.Add(skillPointer, i * sizeof(int));

@@ -401,7 +401,6 @@ static double ray_box(const ENTITY *e, const double o[3], const double d[3], dou
     return tin;
 }
 
-/* Nearest live entity on the ray, skipping ignored groups (caller holds lk). */
 /* Trace modes the stand-in follows: entities skipped by the trace. */
 #define IGNORE_ME 1
 #define IGNORE_YOU 2
@@ -410,6 +409,7 @@ static double ray_box(const ENTITY *e, const double o[3], const double d[3], dou
 #define FLAG2 2
 #define PASSABLE (1 << 9)
 
+/* Nearest live entity on the ray, skipping ignored groups (caller holds lk). */
 static Node *nearest_ent(const double o[3], const double d[3], double tmax, uint32_t ignore,
                          double *tbest, double nrm[3], var mode)
 {
