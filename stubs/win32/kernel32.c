@@ -106,7 +106,7 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
                             char *buf, int size, const char *path)
 {
 	size_t n = 0, len;
-	char *t;
+	char *t = NULL;
 	const char *v = def ? def : "";
 	spot h;
 	if (!buf || size <= 0) return 0;
@@ -120,15 +120,11 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
 			/* Like Windows, a value in matching quotes loses them. */
 			if (len >= 2 && (v[0] == '"' || v[0] == '\'') && v[len - 1] == v[0]) { v++; len -= 2; }
 		}
-		if (len > (size_t)size - 1) len = (size_t)size - 1;
-		memcpy(buf, v, len);
-		buf[len] = 0;
-		free(t);
-		return (int)len;
 	}
 	if (len > (size_t)size - 1) len = (size_t)size - 1;
 	memcpy(buf, v, len);
 	buf[len] = 0;
+	free(t);
 	return (int)len;
 }
 
