@@ -1,8 +1,7 @@
 // ZPlay.cs - a plain stand-in for the libZPlay sound player (a native Windows DLL), which can't
 // run here. It offers only the members MusicForm calls. OpenFile opens the file and, for a
 // RIFF/WAVE file, reads its length, sampling rate and channel number from the header; the player
-// keeps the play/stop state, position, loop range and count and the master volume. It sounds
-// nothing.
+// keeps the play/stop state, position and the master volume. It sounds nothing.
 using System;
 using System.IO;
 using System.Text;
@@ -22,17 +21,11 @@ namespace libZPlay
 	{
 		bool open, playing;
 		TStreamInfo info;
-		TStreamTime position, loopStart, loopEnd;
-		uint loopCount;
-		int left = 100, right = 100;
+		TStreamTime position;
+		int left = 100, right = 100; // master volume, 0..100 per side
 
 		/// <summary>True between PlayLoop and StopPlayback (or the next OpenFile).</summary>
 		public bool IsPlaying => playing;
-		/// <summary>Master volume, 0..100 per side; 100 at start.</summary>
-		public int LeftVolume => left;
-		public int RightVolume => right;
-		/// <summary>Length of the open stream (zero if it is not a WAV file or nothing is open).</summary>
-		public TStreamTime Length => info.Length;
 
 		public ZPlay() { }
 
@@ -42,8 +35,6 @@ namespace libZPlay
 			StopPlayback();
 			open = false;
 			info = new TStreamInfo();
-			loopStart = loopEnd = new TStreamTime();
-			loopCount = 0;
 			try
 			{
 				using (var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
@@ -129,17 +120,13 @@ namespace libZPlay
 		}
 
 		/// <summary>
-		/// Marks playing from startTime, looping to endTime numberOfCycles times. The time
-		/// formats only say which field of the times counts for the real player; they are kept as
-		/// given. continuePlaying is accepted and has no effect here.
+		/// Marks playing from startTime. The end time, the time formats, the number of cycles and
+		/// continuePlaying only matter to a player that sounds.
 		/// </summary>
 		public bool PlayLoop(TTimeFormat startFormat, ref TStreamTime startTime, TTimeFormat endFormat,
 			ref TStreamTime endTime, uint numberOfCycles, bool continuePlaying)
 		{
 			if (!open) return false;
-			loopStart = startTime;
-			loopEnd = endTime;
-			loopCount = numberOfCycles;
 			position = startTime;
 			playing = true;
 			return true;
