@@ -421,7 +421,7 @@ namespace VRPGText
                         {
                             // Allows a 0.2 tolerance in hit height, so floors that differ slightly
                             // from fillEntity_Z by rounding still count as the same floor.
-                            if (EngVar.mouse_ent.str_for_entname().Equals(fillEntity_Name) &&
+                            if (EngVar.you.str_for_entname().Equals(fillEntity_Name) &&
                                 (EngVar.hit.z >= fillEntity_Z - 0.2 && EngVar.hit.z <= fillEntity_Z + 0.2)
                                 )
                             {
