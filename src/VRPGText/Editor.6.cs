@@ -1065,6 +1065,7 @@ namespace VRPGText
                         {
                             Editor.thisEntity.SHADOW = true;
                         }
+                        Editor.thisEntity.pan = editor.tempTile.pan;
 
                         break;
                 }
