@@ -166,8 +166,8 @@ namespace VRPGText
                             SerializeYMAPToXML(currentMap, yed_Ptr.returnPath() + "\\Maps\\temp_" + currentMap.Editor_Object_Save.mapDesignation + ".ymp");
                         }
                     }
+                    mapTree.SelectedNode.Text = result;
                 }
-            mapTree.SelectedNode.Text = result;
         }
 
         private void entityUndo_button_Click(object sender, EventArgs e)
