@@ -125,8 +125,8 @@ namespace VRPGText {
 			//Scale-3 or Light-2, if left then they are a terrain_block
 			if(tempEntity.skills[19] == 2) {
 				entityLight_Groupbox.BeginInvoke((Action) (() => entityLight_Groupbox.Visible = true));
-				entityFlags_Group.BeginInvoke((Action) (() => entityFlags_Group.Visible = true));
-				entity_Scale.BeginInvoke((Action) (() => entity_Scale.Visible = false));
+				entityFlags_Group.BeginInvoke((Action) (() => entityFlags_Group.Enabled = true));
+				entity_Scale.BeginInvoke((Action) (() => entity_Scale.Enabled = false));
 				ent_Pan.BeginInvoke((Action) (() => ent_Pan.Checked = false));
 				
 				entityMaxScale.BeginInvoke((Action) (() => entityMaxScale.Enabled = true));
