@@ -206,6 +206,7 @@ namespace VRPGText
             // The selection is reset to DummyEntity rather than null, so code that checks
             // tempEntity for null will still see an entity.
             tempEntity = DummyEntity;
+            tempEntity_YRPGObject = null;
 
             yield return ScheduleMethod.wait(1);
         }
