@@ -169,11 +169,12 @@ namespace YED.Tests
                 session.Click();
                 session.WaitFor(() => Tiles(session).Count == 5, "the step");
                 SelectTile(session, -256, -256, 5);
-                session.Input("0 key_del=1", "4 key_del=0");
+                session.Input("0 key_r=1", "4 key_r=0", "5 key_del=1", "9 key_del=0");
                 session.WaitFor(() => Tiles(session).Count == 4, "the deletion");
                 session.Handler("undo_button_Click");
                 session.WaitFor(() => Tiles(session).Count == 5, "the step to come back");
-                Assert.StartsWith("Step.mdl -256,-256,0", TileEntity(session, 5));
+                Assert.True(Tiles(session).Last().pan < 0);
+                Assert.StartsWith($"Step.mdl -256,-256,0 {Tiles(session).Last().pan} ", TileEntity(session, 5));
                 Assert.Single(session.Editor.blockUndoList);
             }
         }
@@ -184,11 +185,13 @@ namespace YED.Tests
             using (EditorSession session = BlockMode("grass.png", "CubeTile"))
             {
                 // Without the sample's tiles: a ground grid of three columns and two rows (the
-                // map's Custom size), split by two tiles in its middle column.
+                // map's Custom size), split by two tiles in its middle column, the second flat.
                 session.OnEngine(() =>
                 {
+                    List<ENTITY> tiles = new List<ENTITY>();
                     for (ENTITY e = ENTITY.ent_next(null); e != null; e = ENTITY.ent_next(e))
-                        if (e.skills[19] == 3) e.ent_remove();
+                        if (e.skills[19] == 3) tiles.Add(e);
+                    tiles.ForEach(e => e.ent_remove());
                     Editor_Object map = session.Editor.current_Map_Object;
                     map.tileList.Clear();
                     map.size = "Custom"; map.customSizeX = 3; map.customSizeY = 1;
@@ -197,11 +200,13 @@ namespace YED.Tests
                 foreach (double y in new double[] { 0, -128 })
                 {
                     session.CameraAbove(0, y);
+                    if (y < 0) session.OnForm(() => EditorSession.Field<CheckBox>(session.Editor, "flatCubeTile").Checked = true);
                     int before = Tiles(session).Count;
                     session.Click();
                     session.WaitFor(() => Tiles(session).Count == before + 1, "a middle tile");
                 }
 
+                session.OnForm(() => EditorSession.Field<CheckBox>(session.Editor, "CubeTile").Checked = true);
                 session.Handler("fillTiles_Button_Click");
                 session.CameraAbove(-128, 0);
                 session.Click();
@@ -218,6 +223,14 @@ namespace YED.Tests
                 session.CameraAbove(640, 640);
                 session.Click();
                 session.WaitFor(() => Tiles(session).Count == 7, "a tile after the fill");
+
+                // A fill on a cube spreads over the cubes of its height, not over the flat tile.
+                session.Handler("fillTiles_Button_Click");
+                session.CameraAbove(-128, 0);
+                session.Click();
+                session.WaitFor(() => Tiles(session).Count == 12, "the fill over the cubes");
+                session.Frames(30);
+                Assert.DoesNotContain(Tiles(session), t => t.position.x == 0 && t.position.y == -128 && t.position.z > 64);
             }
         }
     }

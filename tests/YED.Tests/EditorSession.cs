@@ -154,9 +154,9 @@ namespace YED.Tests
 
         /// <summary>
         /// Runs trigger (which opens a modal dialog on the form's thread) and answers the dialog:
-        /// types text into its text box, if given, and presses its OK button.
+        /// types text into its text box, if given, and presses its OK (or the given) button.
         /// </summary>
-        public void Answer(Action trigger, string text = null)
+        public void Answer(Action trigger, string text = null, DialogResult button = DialogResult.OK)
         {
             Exception failure = null;
             Thread answering = new Thread(() =>
@@ -169,9 +169,9 @@ namespace YED.Tests
                     {
                         TextBox box = dialog.Controls.OfType<TextBox>().FirstOrDefault();
                         if (text != null) box.Text = text;
-                        Button ok = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.Text == "OK");
+                        Button ok = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == button || b.Text == button.ToString());
                         if (ok != null) ok.PerformClick();
-                        else dialog.DialogResult = DialogResult.OK;
+                        else dialog.DialogResult = button;
                     });
                 }
                 catch (Exception e) { failure = e; }

@@ -38,6 +38,8 @@ namespace YED.Tests
             using (EditorSession session = new EditorSession())
             {
                 session.Select("World");
+                session.Answer(() => session.Handler("renameToolStripMenuItem_Click_1"), "Crypts", DialogResult.Cancel);
+                Assert.Equal(new[] { "World" }, Roots(session));
                 session.Answer(() => session.Handler("renameToolStripMenuItem_Click_1"), "Land");
                 session.Handler("save_Icon_Click");
 
