@@ -128,7 +128,10 @@ namespace AcknexWrapper
                     // between, leaving this cast null.
                     actualObject = (weakReference.Target as ActorObject);
 
-                    actualObject._valid = false;
+                    if (actualObject != null)
+                    {
+                        actualObject._valid = false;
+                    }
                 }
 
                 // Emptied lists are left in the dictionary here; only removeObject drops the key.
