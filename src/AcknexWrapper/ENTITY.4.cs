@@ -433,7 +433,7 @@ namespace AcknexWrapper
             {
                 throw new Exception("groupsToIgnore mustn't be null");
             }
-            if (groupsToIgnore.Length == 0 && groupsToIgnore.Length > 31)
+            if (groupsToIgnore.Length == 0 || groupsToIgnore.Length > 31)
             {
                 throw new Exception("groupsToIgnore has to have a length between 1 and 31 !");
             }
