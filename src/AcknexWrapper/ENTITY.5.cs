@@ -649,7 +649,7 @@ namespace AcknexWrapper
                 throw new Exception("vForce mustn't be null!");
             }
 
-            return Conversion.varToDouble(NativeEngFun.pXcon_getanchorpoint(entity.getIntPtr(), vForce.getIntPtr()));
+            return Conversion.varToDouble(NativeEngFun.pXent_addforcecentral(entity.getIntPtr(), vForce.getIntPtr()));
         }
 
         /// <summary>
