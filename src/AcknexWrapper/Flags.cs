@@ -9,10 +9,10 @@ namespace AcknexWrapper
 	public class Flags
 	{
 		/// <summary>
-		/// ON and OFF are both 1, so comparing against them cannot tell the two states apart.
+		/// ON is 1 and OFF is 0, so comparing against them tells the two states apart.
 		/// </summary>
 		public const int ON = 1;
-		public const int OFF = 1;
+		public const int OFF = 0;
 
 		/// <summary>
 		/// FLAG1 to FLAG8 fill the low eight bits, one bit each, and can be combined with OR.
