@@ -526,9 +526,9 @@ namespace AcknexWrapper
                 // taken from a managed delegate. That delegate must stay reachable for as long as
                 // the engine may call it, because the pointer alone does not keep it alive.
                 EventVoidReference evref = new EventVoidReference(value, EngineObjectPointer);
-                // The argument order is (source, destination). The function pointer is the value,
+                // The argument order is (destination, value). The function pointer is the value,
                 // and eventPointer is the slot in the native record that receives it.
-                Conversion.setIntPtrFromIntPtr(Marshal.GetFunctionPointerForDelegate(evref.NativeEventVoidFunc), eventPointer);
+                Conversion.setIntPtrFromIntPtr(eventPointer, Marshal.GetFunctionPointerForDelegate(evref.NativeEventVoidFunc));
             }
         }
 
