@@ -60,25 +60,28 @@ namespace AcknexWrapper.Native
 				throw new Exception("at least one of StringGet or StringSet has to be passed");
 			}
 
-			// Only the chars field of the struct is ever written; every other field keeps whatever
-			// AllocHGlobal left there.
+			// The struct is zeroed after allocation; afterwards only the chars field is written.
 			pointerToNativeStringStruct = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(NativeSTRING)));
+			for(int i = 0; i < Marshal.SizeOf(typeof(NativeSTRING)); i++) {
+				Marshal.WriteByte(pointerToNativeStringStruct, i, 0);
+			}
 			// Address of the chars field, used so the buffer pointer can be swapped without
 			// rewriting the whole struct.
 			pointerToNativeStringStructCharPointer = (IntPtr)(pointerToNativeStringStruct + (int)Marshal.OffsetOf(typeof(NativeSTRING), "chars"));
-			// The starting buffer is not stored into the struct; only updateStringGet links a
+			// The starting buffer is stored into the struct; updateStringGet later links a new
 			// buffer into chars.
 			charPointer = Conversion.getIntPtrForString("test");
+			Conversion.setIntPtrFromIntPtr(pointerToNativeStringStructCharPointer, charPointer);
 
-			update();
+			updateStringGet();
 		}
 
 		private void updateStringSet()
 		{
 			if(stringSet != null) {
-				// This reads charPointer, the last buffer made here, not the chars field of the
-				// struct, so text that native code writes into the struct is not seen.
-				stringSet(Conversion.getStringFromIntPtr(charPointer));
+				// This reads the chars field of the struct, so text that native code writes into
+				// the struct is seen.
+				stringSet(Conversion.getStringFromIntPtr(Marshal.ReadIntPtr(pointerToNativeStringStructCharPointer)));
 			}
 		}
 
