@@ -492,8 +492,8 @@ namespace AcknexWrapper
             if (xy == null)
                 throw new Exception("xy was null!");
 
-            // The engine result is passed through doubleToVar before it is returned.
-            return Conversion.doubleToVar(NativeEngFun.pan_setpos(EngineObjectPointer, Conversion.doubleToVar(type), Conversion.doubleToVar(num), xy.getIntPtr()));
+            // The engine result is passed through varToDouble before it is returned.
+            return Conversion.varToDouble(NativeEngFun.pan_setpos(EngineObjectPointer, Conversion.doubleToVar(type), Conversion.doubleToVar(num), xy.getIntPtr()));
         }
         /// <summary>
         /// Get the module and element position in the panel. => Double
@@ -507,7 +507,7 @@ namespace AcknexWrapper
             if (xy == null)
                 throw new Exception("xy was null!");
 
-            return Conversion.doubleToVar(NativeEngFun.pan_getpos(EngineObjectPointer, Conversion.doubleToVar(type), Conversion.doubleToVar(num), xy.getIntPtr()));
+            return Conversion.varToDouble(NativeEngFun.pan_getpos(EngineObjectPointer, Conversion.doubleToVar(type), Conversion.doubleToVar(num), xy.getIntPtr()));
         }
         /// <summary>
         /// Set or change the sheet bitmaps of a panel element to a panner. Elements like buttons and digits are allocating separate bitmap storage for each panner at initialization by calling 'pan_set…' functions. The functions 'pan_getbmap' and 'pan_setbmap' assign a different bitmap reference within the existing storage area. => Double
@@ -522,7 +522,7 @@ namespace AcknexWrapper
             if (bmap == null)
                 throw new Exception("bmap was null!");
 
-            return Conversion.doubleToVar(NativeEngFun.pan_setbmap(EngineObjectPointer, Conversion.doubleToVar(type), Conversion.doubleToVar(num), bmap.getIntPtr()));
+            return Conversion.varToDouble(NativeEngFun.pan_setbmap(EngineObjectPointer, Conversion.doubleToVar(type), Conversion.doubleToVar(num), bmap.getIntPtr()));
         }
         /// <summary>
         /// Set or get the RGB color components of a text or digit font of a panel. The panner 'color' element is given for initialization of the font color(s) elsewhere by the 'pan_set…' functions. To change the color, the existing color pool is linked into a new color, but no new color storage area is allocated. => Double
@@ -539,7 +539,7 @@ namespace AcknexWrapper
             if (color != null)
                 colorPointer = color.getIntPtr();
 
-            return Conversion.doubleToVar(NativeEngFun.pan_setcolor(EngineObjectPointer, Conversion.doubleToVar(type), Conversion.doubleToVar(num), colorPointer));
+            return Conversion.varToDouble(NativeEngFun.pan_setcolor(EngineObjectPointer, Conversion.doubleToVar(type), Conversion.doubleToVar(num), colorPointer));
         }
         /// <summary>
         /// Add a slider to a panel. => Double
