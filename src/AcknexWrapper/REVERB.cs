@@ -24,19 +24,19 @@ namespace AcknexWrapper
             // field in the native layout, so a renamed or reordered field in that struct moves
             // every read and write here. Marshal.OffsetOf throws ArgumentException if a field name
             // does not exist in the type.
-            densityPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeD3DVERTEX), "density").ToInt32();
-            diffusionPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeD3DVERTEX), "diffusion").ToInt32();
-            gainPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeD3DVERTEX), "gain").ToInt32();
-            gainHfPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeD3DVERTEX), "gainHf").ToInt32();
-            decayTimePointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeD3DVERTEX), "decayTime").ToInt32();
-            decayHfRatioPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeD3DVERTEX), "decayHfRatio").ToInt32();
-            reflectionsGainPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeD3DVERTEX), "reflectionsGain").ToInt32();
-            reflectionsDelayPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeD3DVERTEX), "reflectionsDelay").ToInt32();
-            lateReverbGainPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeD3DVERTEX), "lateReverbGain").ToInt32();
-            lateReverbDelayPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeD3DVERTEX), "lateReverbDelay").ToInt32();
-            airAbsorptionGainHfPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeD3DVERTEX), "airAbsorptionGainHf").ToInt32();
-            roomRolloffFactorPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeD3DVERTEX), "roomRolloffFactor").ToInt32();
-            decayHfLimitPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeD3DVERTEX), "decayHfLimit").ToInt32();
+            densityPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeREVERB), "density").ToInt32();
+            diffusionPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeREVERB), "diffusion").ToInt32();
+            gainPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeREVERB), "gain").ToInt32();
+            gainHfPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeREVERB), "gainHf").ToInt32();
+            decayTimePointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeREVERB), "decayTime").ToInt32();
+            decayHfRatioPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeREVERB), "decayHfRatio").ToInt32();
+            reflectionsGainPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeREVERB), "reflectionsGain").ToInt32();
+            reflectionsDelayPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeREVERB), "reflectionsDelay").ToInt32();
+            lateReverbGainPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeREVERB), "lateReverbGain").ToInt32();
+            lateReverbDelayPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeREVERB), "lateReverbDelay").ToInt32();
+            airAbsorptionGainHfPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeREVERB), "airAbsorptionGainHf").ToInt32();
+            roomRolloffFactorPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeREVERB), "roomRolloffFactor").ToInt32();
+            decayHfLimitPointer = EngineObjectPointer + Marshal.OffsetOf(typeof(NativeREVERB), "decayHfLimit").ToInt32();
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace AcknexWrapper
             double roomRolloffFactor,
             int decayHfLimit
 
-        ) : base(Marshal.SizeOf(typeof(NativeD3DVERTEX)))
+        ) : base(Marshal.SizeOf(typeof(NativeREVERB)))
         {
 
             // Each assignment writes through a field pointer, so initializePointers must already
