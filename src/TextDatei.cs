@@ -157,7 +157,7 @@ public class TextDatei
 
     public void ReplaceInFile(string filePath, string searchText, string replaceText)
     {
-        StreamReader reader = new StreamReader(filePath);
+        StreamReader reader = new StreamReader(filePath, System.Text.Encoding.GetEncoding("ISO-8859-1"));
         string content = reader.ReadToEnd();
         reader.Close();
 
@@ -165,7 +165,7 @@ public class TextDatei
         content = System.Text.RegularExpressions.Regex.Replace(content, searchText, replaceText);
 
 
-        StreamWriter writer = new StreamWriter(filePath);
+        StreamWriter writer = new StreamWriter(filePath, false, System.Text.Encoding.GetEncoding("ISO-8859-1"));
         writer.Write(content);
         writer.Close();
     }
