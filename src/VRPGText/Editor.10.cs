@@ -183,7 +183,7 @@ namespace VRPGText
                     yield return ScheduleMethod.wait(20);
                 }
 
-                if (EngVar.key_9)
+                if (EngVar.key_9 && EngVar.mouse_ent != null)
                 {
                     EngVar.mouse_ent.ent_cloneskin();
                     EngVar.mouse_ent.ent_setskin(Texture, 1);
@@ -518,13 +518,15 @@ namespace VRPGText
 
             while (EngVar.you != null)
             {
-                EngVar.you.INVISIBLE = true;
-                EngVar.you.ent_purge();
-                EngVar.you.ent_remove();
+                ENTITY you = EngVar.you;
 
-                // Here ent_next is called on the entity that was just removed, unlike the deletion
-                // loop in EngineConnect, which moves the iterator on first.
-                EngVar.you = ENTITY.ent_next(EngVar.you);
+                // The iterator is moved on before the current entity is removed, as in the
+                // deletion loop in EngineConnect.
+                EngVar.you = ENTITY.ent_next(you);
+
+                you.INVISIBLE = true;
+                you.ent_purge();
+                you.ent_remove();
             }
 
             EngFun.level_free();
