@@ -151,14 +151,16 @@ namespace VRPGText
 			EngVar.you = ENTITY.ent_next(null);
 			while (EngVar.you != null)
 			{
-				if (EngVar.you.ent_getskin(1) != null)
-					EngVar.you.ent_getskin(1).bmap_purge();
-				EngVar.you.material = null;
-				EngVar.you.ent_remove();
-				// The next entity is fetched from the one just removed; the loop relies on
-				// ent_next still accepting that handle after ent_remove.
-				EngVar.you = ENTITY.ent_next(EngVar.you);
+				ENTITY you = EngVar.you;
+				// The iterator is moved on before the current entity is removed.
+				EngVar.you = ENTITY.ent_next(you);
+				if (you.ent_getskin(1) != null)
+					you.ent_getskin(1).bmap_purge();
+				you.material = null;
+				you.ent_remove();
 			}
+			skyEntity = null;
+			groundEntity = null;
 			// Waits one frame so the removals take effect before the level cache is freed or new
 			// entities are created.
 			yield return ScheduleMethod.wait(1);
@@ -322,13 +324,18 @@ namespace VRPGText
 
 					// A texture is applied only when one is named and noSky is off; applying it
 					// also unticks the hide-sky box, so the tube is shown.
+					bool hideSky = Editor_Sky.hideSky_checkBox.Checked;
 					if (!current_Map_Object.skyAttributes.texture_Sky.Equals("") && !current_Map_Object.skyAttributes.noSky)
 					{
 						BMAP skin = BMAP.bmap_create(current_Map_Object.skyAttributes.texture_Sky);
 						skyEntity.ent_setskin(skin, 1);
-						Editor_Sky.hideSky_checkBox.Checked = false;
+						hideSky = false;
+						BeginInvoke(new Action(() =>
+						{
+							Editor_Sky.hideSky_checkBox.Checked = false;
+						}));
 					}
-					if (Editor_Sky.hideSky_checkBox.Checked)
+					if (hideSky)
 					{
 						skyEntity.INVISIBLE = true;
 					}
@@ -355,7 +362,7 @@ namespace VRPGText
 					}
 					if (current_Map_Object.size.Equals("64"))
 					{
-						groundEntity = ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Templates\32x32.mdl", new Vector(), null);
+						groundEntity = ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Templates\64x64.mdl", new Vector(), null);
 					}
 					groundEntity.material = MATERIAL.mtl_create();
 					groundEntity.group = 4;
