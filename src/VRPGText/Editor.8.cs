@@ -240,6 +240,7 @@ namespace VRPGText
 										if (blockMode)
 										{
 											ENTITY.c_ignore(2, 3, 4, 0);
+											ENTITY.c_trace(EngVar.camera.xyz, mouse_click, 0);
 											tempEntity = EngVar.hit.entity;
 										}
 										else
@@ -297,7 +298,7 @@ namespace VRPGText
 							}
 				}
 					//deleting an existing entity
-					if (EngVar.key_shiftl && EngVar.key_del && selectedEntity.Text != "NONE" && !readEntityMode)
+					if (EngVar.key_shiftl && EngVar.key_del && selectedEntity.Text != "NONE" && !readEntityMode && EngVar.mouse_ent != null)
 						if (EngVar.mouse_ent.getIntPtr() != IntPtr.Zero)
 							if (EngVar.mouse_ent.skills[19] == 2 || EngVar.mouse_ent.skills[19] == 3)
 							{
