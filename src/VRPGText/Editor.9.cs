@@ -43,10 +43,11 @@ namespace VRPGText
                 {
                     EngVar.you.INVISIBLE = false;
                 }
-                // One entity is handled per frame; the next one is taken from EngVar.you after the
-                // wait, so the walk resumes from whatever that variable holds then.
+                // One entity is handled per frame; the current one is kept locally across the
+                // wait, so the walk resumes from the entity it last handled.
+                ENTITY current = EngVar.you;
                 yield return ScheduleMethod.wait(1);
-                EngVar.you = ENTITY.ent_next(EngVar.you);
+                EngVar.you = ENTITY.ent_next(current);
             }
             // This runs only after the loop has visited every entity.
             ScheduleMethod.executeEventVoid(new EventVoid(cleanTextureChache));
