@@ -689,7 +689,7 @@ namespace VRPGText {
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(355, 558);
+            this.ClientSize = new System.Drawing.Size(355, 579);
             this.Controls.Add(this.checkBox1);
             this.Controls.Add(this.groupBox11);
             this.Controls.Add(this.groupBox1);
