@@ -105,9 +105,11 @@ namespace VRPGText {
 			current_Map_Object.gridLine.Clear();
 			// Entities with skills[19] equal to 1 are grid or ground pieces. The template and the
 			// temporary ground set this mark so this sweep clears them.
-			for (EngVar.you=ENTITY.ent_next(null); EngVar.you!=null; EngVar.you=ENTITY.ent_next(EngVar.you)) {
-				if (EngVar.you.skills[19]==1) {
-					EngVar.you.ent_remove();
+			for (EngVar.you=ENTITY.ent_next(null); EngVar.you!=null; ) {
+				ENTITY you = EngVar.you;
+				EngVar.you=ENTITY.ent_next(you);
+				if (you.skills[19]==1) {
+					you.ent_remove();
 				}
 			}
 			
@@ -194,9 +196,11 @@ namespace VRPGText {
 				groundEntity.ptr_remove();
 			}
 			current_Map_Object.gridLine.Clear();
-			for (EngVar.you=ENTITY.ent_next(null); EngVar.you!=null; EngVar.you=ENTITY.ent_next(EngVar.you)) {
-				if (EngVar.you.skills[19]==1) {
-					EngVar.you.ent_remove();
+			for (EngVar.you=ENTITY.ent_next(null); EngVar.you!=null; ) {
+				ENTITY you = EngVar.you;
+				EngVar.you=ENTITY.ent_next(you);
+				if (you.skills[19]==1) {
+					you.ent_remove();
 				}
 			}
 			#region Forloop
@@ -284,7 +288,7 @@ namespace VRPGText {
 				this.groundEntity = ENTITY.ent_create(this.yed_Ptr.returnPath() + "\\Maps\\Templates\\32x32.mdl", new Vector(), null);
 			}
 			if(current_Map_Object.size.Equals("64")) {
-				this.groundEntity = ENTITY.ent_create(this.yed_Ptr.returnPath() + "\\Maps\\Templates\\32x32.mdl", new Vector(), null);
+				this.groundEntity = ENTITY.ent_create(this.yed_Ptr.returnPath() + "\\Maps\\Templates\\64x64.mdl", new Vector(), null);
 			}
 			// The new template gets its own material, the grid-line skin in slot 1 and the
 			// skills[19] mark, so the next grid rebuild removes it.
