@@ -119,13 +119,19 @@ namespace YED.Tests
             {
                 ChooseModel(session, "tree.mdl");
                 Place(session, -256, -256);
+                Place(session, -256, 256);
                 session.OnForm(() => Control<CheckBox>(session, "Place_Mode_checkBox").Checked = false);
                 session.Frames(2);
                 Select(session, 256, 0, 1);
+                // With no entity under the mouse only the selected one goes, as with Del alone.
+                session.CameraAbove(1000, 1000);
+                session.Input("0 key_shiftl=1", "0 key_del=1", "4 key_del=0", "4 key_shiftl=0");
+                session.WaitFor(() => Records(session).Count == 2, "the selected entity's removal");
+                Select(session, -256, -256, 2);
                 session.Input("0 key_shiftl=1", "0 key_del=1", "4 key_del=0", "4 key_shiftl=0");
                 session.WaitFor(() => Records(session).Count == 0, "the removal");
-                Assert.Null(session.EngineEntity(2, 1));
                 Assert.Null(session.EngineEntity(2, 2));
+                Assert.Null(session.EngineEntity(2, 3));
             }
         }
 

@@ -112,6 +112,19 @@ namespace YED.Tests
                 session.Select("0001_Town.ymp");
                 session.Handler("propertiesToolStripMenuItem_Click");
                 Editor_Map_Properties dialog = session.Editor.Editor_Map_Properties;
+                // A size of 64 gets the 64x64 ground, here and when the saved map is loaded again.
+                session.OnForm(() =>
+                {
+                    EditorSession.Field<ComboBox>(dialog, "size_comboBox").SelectedItem = "64";
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                });
+                session.WaitFor(() => MapFileTests.EntityNames(session).Contains("64x64.mdl"), "the 64x64 ground");
+                session.Handler("save_Icon_Click");
+                MapFileTests.LoadMap(session, "0001_Town.ymp");
+                Assert.Equal(new[] { "64x64.mdl" }, MapFileTests.EntityNames(session).Where(n => n.Contains("x")).ToArray());
+                session.Select("0001_Town.ymp");
+                session.Handler("propertiesToolStripMenuItem_Click");
+                dialog = session.Editor.Editor_Map_Properties;
                 session.OnForm(() =>
                 {
                     EditorSession.Field<ComboBox>(dialog, "size_comboBox").SelectedItem = "Custom";
