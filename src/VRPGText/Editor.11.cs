@@ -33,7 +33,7 @@ namespace VRPGText {
 
 			// Controls are only updated through BeginInvoke, which queues each change on the UI
 			// thread. Every assignment below may therefore run after this method has moved on.
-			selectedEntity.BeginInvoke(new Action(dn));
+			selectedEntity.BeginInvoke(new Action(showMouseEntityFile));
 
 			if(tempEntity.OVERLAY == true)
 				entityOverlay.BeginInvoke(new Action(delegate() { entityOverlay.Checked = true; }));
@@ -272,7 +272,7 @@ namespace VRPGText {
 			entityTranslucent.BeginInvoke((Action) (() => {
 				entityTranslucent.Refresh();
 				entityTranslucent.Invalidate();}));
-			entityTranslucent.BeginInvoke(new Action(fa));
+			entityTranslucent.BeginInvoke(new Action(enableTranslucentBox));
 			yield break;
 		}
 		/// <summary>
@@ -309,7 +309,7 @@ namespace VRPGText {
 				}
 			}
 			entityOverlay.BeginInvoke((Action) (() => entityOverlay.Refresh()));
-			entityOverlay.BeginInvoke(new Action(fb));
+			entityOverlay.BeginInvoke(new Action(enableOverlayBox));
 			yield break;
 		}
 		/// <summary>
@@ -346,7 +346,7 @@ namespace VRPGText {
 				}
 			}
 			entityPassable.BeginInvoke((Action) (() => entityPassable.Refresh()));
-			entityPassable.BeginInvoke(new Action(fc));
+			entityPassable.BeginInvoke(new Action(enablePassableBox));
 			yield break;
 		}
 	}

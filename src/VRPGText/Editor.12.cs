@@ -52,7 +52,7 @@ namespace VRPGText
             }
             // The checkbox is refreshed through BeginInvoke because scheduled methods run on the
             // engine side, not the UI thread. It runs even when nothing is selected.
-            entityBright.BeginInvoke(new Action(fd));
+            entityBright.BeginInvoke(new Action(enableBrightBox));
 
             yield break;
         }
@@ -92,7 +92,7 @@ namespace VRPGText
                     }
                 }
             }
-            entityShadow.BeginInvoke(new Action(fe));
+            entityShadow.BeginInvoke(new Action(enableShadowBox));
 
             yield break;
         }
@@ -170,7 +170,7 @@ namespace VRPGText
                     modelCreate = false;
                 }
             }
-            listBox1.BeginInvoke(new Action(ff));
+            listBox1.BeginInvoke(new Action(enableModelList));
         }
 
         //scheduled method to embed the engine window and set the video size

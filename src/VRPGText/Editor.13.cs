@@ -65,19 +65,19 @@ namespace VRPGText
 			{
 				// Panels are refreshed through BeginInvoke because this routine runs on the
 				// scheduler, not on the UI thread.
-				Fog.BeginInvoke(new Action(fg));
+				Fog.BeginInvoke(new Action(hideFogWindow));
 			}
 			if (Editor_Sky.Visible == true)
 			{
-				Editor_Sky.BeginInvoke(new Action(fh));
+				Editor_Sky.BeginInvoke(new Action(hideSkyWindow));
 			}
 			if (Sunlight.Visible == true)
 			{
-				Sunlight.BeginInvoke(new Action(fi));
+				Sunlight.BeginInvoke(new Action(hideSunlightWindow));
 			}
 			if (EntityPosition.Visible == true)
 			{
-				EntityPosition.BeginInvoke(new Action(fj));
+				EntityPosition.BeginInvoke(new Action(hideEntityPositionWindow));
 			}
 			if (Editor_Speed.Visible == true)
 			{
@@ -283,7 +283,7 @@ namespace VRPGText
 				}
 				currentMap = mapToChoose;
 
-				BeginInvoke(new Action(fm));
+				BeginInvoke(new Action(showMapTitle));
 				// The camera starts 1000 units up, looking straight down (tilt -90).
 				EngVar.camera.x = 0;
 				EngVar.camera.y = 0;
@@ -389,7 +389,7 @@ namespace VRPGText
 				// Waits five frames so the new entities settle before focus returns to the form.
 				yield return ScheduleMethod.wait(5);
 				current_Map_Object.ground = true;
-				button3.BeginInvoke(new Action(fn) + dc + da);
+				button3.BeginInvoke(new Action(enableLoadButton) + enableMapTree + enablePlaceModeGroup);
 				yield return ScheduleMethod.wait(1);
 				break;
 			}
@@ -454,7 +454,7 @@ namespace VRPGText
 				}
 			}
 
-			entity_Player.BeginInvoke(new Action(fo));
+			entity_Player.BeginInvoke(new Action(enablePlayerBox));
 			yield break;
 		}
 
@@ -504,7 +504,7 @@ namespace VRPGText
 					}
 				}
 			}
-			ent_WavingGras_checkBox.BeginInvoke(new Action(fp));
+			ent_WavingGras_checkBox.BeginInvoke(new Action(enableWavingGrasBox));
 			yield break;
 		}
 	}

@@ -109,7 +109,7 @@ namespace VRPGText
             }
 
             entityUndo_button.BeginInvoke(new Action(() =>  entityUndo_button.BackColor = SystemColors.Control));
-            entityUndo_button.BeginInvoke(new Action(cc));
+            entityUndo_button.BeginInvoke(new Action(enableEntityUndoIfAny));
         }
 
         private IEnumerable<ScheduleMethod> UndoingTile()
@@ -201,7 +201,7 @@ namespace VRPGText
                 }
             }
             // The invisible box is re-enabled on every path, including when nothing is selected.
-            entityInvisible_CheckBox.BeginInvoke(new Action(ga));
+            entityInvisible_CheckBox.BeginInvoke(new Action(enableInvisibleBox));
             yield break;
         }
 

@@ -49,7 +49,7 @@ namespace VRPGText
         bool loadNow = false;
         int scale = 0;
         bool modelCreate = false;
-        MATERIAL abc = MATERIAL.mtl_create();
+        MATERIAL normalMap_Mat = MATERIAL.mtl_create();
         int tileType = 0;
         public List<Editor_Tile> blockUndoList = new List<Editor_Tile>();
         Editor_Entity tempUndoEntity = null;

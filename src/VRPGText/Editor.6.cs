@@ -50,7 +50,7 @@ namespace VRPGText
         public static bool flatCylinderOn = false;
         public static bool placeMode = false;
 
-        private void cb()
+        private void enableUndoButton()
         {
             undo_button.Enabled = true;
         }
@@ -58,7 +58,7 @@ namespace VRPGText
         /// <summary>
         /// Enables entity undo only for a non-empty list and never disables it.
         /// </summary>
-        private void cc()
+        private void enableEntityUndoIfAny()
         {
             if (entityUndoList.Count > 0)
                 entityUndo_button.Enabled = true;
@@ -67,7 +67,7 @@ namespace VRPGText
         /// <summary>
         /// Copies the player checkbox into tempFlag.player as 1 or 0.
         /// </summary>
-        private void cd()
+        private void copyPlayerFlag()
         {
             if (entity_Player.Checked)
             {
@@ -200,7 +200,7 @@ namespace VRPGText
             undo_button.Enabled = false;
         }
 
-        private void da()
+        private void enablePlaceModeGroup()
         {
             PlaceMode_GroupBox.Enabled = true;
         }
@@ -214,7 +214,7 @@ namespace VRPGText
         /// happens. The name is cut at the first dot, so "a.b.ymp" looks for "a.ymp". A null
         /// SelectedNode throws before any check.
         /// </summary>
-        private void db()
+        private void loadSelectedMap()
         {
             if (mapTree.SelectedNode.Text.Contains(".ymp"))
             {
@@ -272,7 +272,7 @@ namespace VRPGText
             }
         }
 
-        private void dc()
+        private void enableMapTree()
         {
             mapTree.Enabled = true;
         }
@@ -338,7 +338,7 @@ namespace VRPGText
         /// Shows the file name of the entity currently under the mouse. EngVar.mouse_ent must be
         /// non-null when this runs.
         /// </summary>
-        private void dn()
+        private void showMouseEntityFile()
         {
             selectedEntity.Text = EngVar.mouse_ent.str_for_entfile();
         }
@@ -545,55 +545,55 @@ namespace VRPGText
             changeOwnColor_checkBox.Checked = false;
         }
 
-        private void fa()
+        private void enableTranslucentBox()
         {
             entityTranslucent.Enabled = true;
         }
 
-        private void fb()
+        private void enableOverlayBox()
         {
             entityOverlay.Enabled = true;
         }
 
-        private void fc()
+        private void enablePassableBox()
         {
             entityPassable.Enabled = true;
         }
 
-        private void fd()
+        private void enableBrightBox()
         {
             entityBright.Enabled = true;
         }
 
-        private void fe()
+        private void enableShadowBox()
         {
             entityShadow.Enabled = true;
         }
 
-        private void ff()
+        private void enableModelList()
         {
             listBox1.Enabled = true;
         }
 
-        private void fg()
+        private void hideFogWindow()
         {
             Fog.Visible = false;
 
         }
 
-        private void fh()
+        private void hideSkyWindow()
 
         {
 
             Editor_Sky.Visible = false;
         }
 
-        private void fi()
+        private void hideSunlightWindow()
         {
             Sunlight.Visible = false;
         }
 
-        private void fj()
+        private void hideEntityPositionWindow()
         {
             EntityPosition.Visible = false;
         }
@@ -615,7 +615,7 @@ namespace VRPGText
         /// The title shows the map designation unless it is exactly "Empty". A null designation
         /// throws here.
         /// </summary>
-        private void fm()
+        private void showMapTitle()
         {
             if (!current_Map_Object.mapDesignation.Equals("Empty"))
                 Text = "YED - " + current_Map_Object.mapDesignation;
@@ -625,22 +625,22 @@ namespace VRPGText
 
         }
 
-        private void fn()
+        private void enableLoadButton()
         {
             button3.Enabled = true;
         }
 
-        private void fo()
+        private void enablePlayerBox()
         {
             entity_Player.Enabled = true;
         }
 
-        private void fp()
+        private void enableWavingGrasBox()
         {
             ent_WavingGras_checkBox.Enabled = true;
         }
 
-        private void fq()
+        private void enableUnlitBox()
         {
             ent_Unlit_CheckBox.Enabled = true;
         }
@@ -697,17 +697,17 @@ namespace VRPGText
                 undo_button.Enabled = true;
         }
 
-        private void ga()
+        private void enableInvisibleBox()
         {
             entityInvisible_CheckBox.Enabled = true;
         }
 
-        private IEnumerable<ScheduleMethod> sky_Mode(IntPtr p) => new r(-2) { editor = this, initialP = p };
-        private IEnumerable<ScheduleMethod> block_Mode(IntPtr p) => new t(-2) { editor = this, initialP = p };
-        private IEnumerable<ScheduleMethod> block_Mode_Recreate(IntPtr p) => new w(-2) { editor = this, initialP = p };
-        private IEnumerable<ScheduleMethod> block_Mode_Load(IntPtr p) => new aa(-2) { editor = this, initialP = p };
+        private IEnumerable<ScheduleMethod> sky_Mode(IntPtr p) => new SkyModeRoutine(-2) { editor = this, initialP = p };
+        private IEnumerable<ScheduleMethod> block_Mode(IntPtr p) => new BlockModeRoutine(-2) { editor = this, initialP = p };
+        private IEnumerable<ScheduleMethod> block_Mode_Recreate(IntPtr p) => new BlockModeRecreateRoutine(-2) { editor = this, initialP = p };
+        private IEnumerable<ScheduleMethod> block_Mode_Load(IntPtr p) => new BlockModeLoadRoutine(-2) { editor = this, initialP = p };
 
-        private sealed class r : System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>, IEnumerable, System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod>, IEnumerator, IDisposable
+        private sealed class SkyModeRoutine : System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>, IEnumerable, System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod>, IEnumerator, IDisposable
         {
             private AcknexWrapper.ScheduleMethod current;
             private int state;
@@ -724,7 +724,7 @@ namespace VRPGText
             [DebuggerHidden]
             System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod> System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>.GetEnumerator()
             {
-                Editor.r variable;
+                Editor.SkyModeRoutine variable;
                 if ((Environment.CurrentManagedThreadId == initialThreadId) && (state == -2))
                 {
                     state = 0;
@@ -732,7 +732,7 @@ namespace VRPGText
                 }
                 else
                 {
-                    variable = new Editor.r(0);
+                    variable = new Editor.SkyModeRoutine(0);
                     variable.editor = editor;
                 }
                 // Each enumeration starts from initialP, so p may change during a run without
@@ -791,14 +791,14 @@ namespace VRPGText
             }
 
             [DebuggerHidden]
-            public r(int state)
+            public SkyModeRoutine(int state)
             {
                 this.state = state;
                 this.initialThreadId = Environment.CurrentManagedThreadId;
             }
         }
 
-        private sealed class t : System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>, IEnumerable, System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod>, IEnumerator, IDisposable
+        private sealed class BlockModeRoutine : System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>, IEnumerable, System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod>, IEnumerator, IDisposable
         {
             private AcknexWrapper.ScheduleMethod current;
             private int state;
@@ -810,7 +810,7 @@ namespace VRPGText
             [DebuggerHidden]
             System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod> System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>.GetEnumerator()
             {
-                Editor.t variable;
+                Editor.BlockModeRoutine variable;
                 if ((Environment.CurrentManagedThreadId == initialThreadId) && (state == -2))
                 {
                     state = 0;
@@ -818,7 +818,7 @@ namespace VRPGText
                 }
                 else
                 {
-                    variable = new Editor.t(0);
+                    variable = new Editor.BlockModeRoutine(0);
                     variable.editor = editor;
                 }
                 variable.p = initialP;
@@ -871,7 +871,7 @@ namespace VRPGText
 
                             // skills[21] is set to 1 only on the normal-map path, and 0 otherwise,
                             // so it records which material setup the entity received.
-                            Editor.thisEntity.material = editor.abc;
+                            Editor.thisEntity.material = editor.normalMap_Mat;
                             Editor.thisEntity.skills[21] = 1;
 
                         }
@@ -899,8 +899,8 @@ namespace VRPGText
                         editor.blockUndoList.Add(editor.current_Map_Object.tileList[editor.current_Map_Object.tileList.Count - 1]);
                         editor.blockUndoList[editor.blockUndoList.Count - 1].marked = "Create";
                         // MoveNext may run outside the UI thread, so the button is enabled through
-                        // BeginInvoke, which runs cb on the control's thread.
-                        editor.undo_button.BeginInvoke(new Action(editor.cb));
+                        // BeginInvoke, which runs enableUndoButton on the control's thread.
+                        editor.undo_button.BeginInvoke(new Action(editor.enableUndoButton));
 
 
 
@@ -961,14 +961,14 @@ namespace VRPGText
             }
 
             [DebuggerHidden]
-            public t(int state)
+            public BlockModeRoutine(int state)
             {
                 this.state = state;
                 this.initialThreadId = Environment.CurrentManagedThreadId;
             }
         }
 
-        private sealed class w : System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>, IEnumerable, System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod>, IEnumerator, IDisposable
+        private sealed class BlockModeRecreateRoutine : System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>, IEnumerable, System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod>, IEnumerator, IDisposable
         {
             private AcknexWrapper.ScheduleMethod current;
             private int state;
@@ -980,7 +980,7 @@ namespace VRPGText
             [DebuggerHidden]
             System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod> System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>.GetEnumerator()
             {
-                Editor.w variable;
+                Editor.BlockModeRecreateRoutine variable;
                 if ((Environment.CurrentManagedThreadId == initialThreadId) && (state == -2))
                 {
                     state = 0;
@@ -988,7 +988,7 @@ namespace VRPGText
                 }
                 else
                 {
-                    variable = new Editor.w(0);
+                    variable = new Editor.BlockModeRecreateRoutine(0);
                     variable.editor = editor;
                 }
                 variable.p = initialP;
@@ -1032,7 +1032,7 @@ namespace VRPGText
 
                             Editor.thisEntity.ent_setskin(editor.BMAP_NORMAL_DICTIONARY[key.Replace("\\", "")], 2);
 
-                            Editor.thisEntity.material = editor.abc;
+                            Editor.thisEntity.material = editor.normalMap_Mat;
                             Editor.thisEntity.skills[21] = 1;
 
                         }
@@ -1091,14 +1091,14 @@ namespace VRPGText
             }
 
             [DebuggerHidden]
-            public w(int state)
+            public BlockModeRecreateRoutine(int state)
             {
                 this.state = state;
                 this.initialThreadId = Environment.CurrentManagedThreadId;
             }
         }
 
-        private sealed class aa : System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>, IEnumerable, System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod>, IEnumerator, IDisposable
+        private sealed class BlockModeLoadRoutine : System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>, IEnumerable, System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod>, IEnumerator, IDisposable
         {
             private AcknexWrapper.ScheduleMethod current;
             private int state;
@@ -1110,7 +1110,7 @@ namespace VRPGText
             [DebuggerHidden]
             System.Collections.Generic.IEnumerator<AcknexWrapper.ScheduleMethod> System.Collections.Generic.IEnumerable<AcknexWrapper.ScheduleMethod>.GetEnumerator()
             {
-                Editor.aa variable;
+                Editor.BlockModeLoadRoutine variable;
                 if ((Environment.CurrentManagedThreadId == initialThreadId) && (state == -2))
                 {
                     state = 0;
@@ -1118,7 +1118,7 @@ namespace VRPGText
                 }
                 else
                 {
-                    variable = new Editor.aa(0);
+                    variable = new Editor.BlockModeLoadRoutine(0);
                     variable.editor = editor;
                 }
                 variable.p = initialP;
@@ -1156,7 +1156,7 @@ namespace VRPGText
                             // Backslashes are removed before the suffix is added.
                             Editor.thisEntity.ent_setskin(editor.BMAP_NORMAL_DICTIONARY[key.Substring(0, key.Length - 4) + "_n.png"], 2);
 
-                            Editor.thisEntity.material = editor.abc;
+                            Editor.thisEntity.material = editor.normalMap_Mat;
                             Editor.thisEntity.skills[21] = 1;
 
 
@@ -1205,7 +1205,7 @@ namespace VRPGText
             }
 
             [DebuggerHidden]
-            public aa(int state)
+            public BlockModeLoadRoutine(int state)
             {
                 this.state = state;
                 this.initialThreadId = Environment.CurrentManagedThreadId;

@@ -152,7 +152,7 @@ namespace VRPGText
 
             // The button is touched through BeginInvoke because this method runs inside the
             // engine's scheduler rather than on the form's thread.
-            entityUndo_button.BeginInvoke(new Action(cc));
+            entityUndo_button.BeginInvoke(new Action(enableEntityUndoIfAny));
 
             yield break;
         }

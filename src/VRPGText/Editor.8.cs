@@ -51,7 +51,7 @@ namespace VRPGText
 
 			if (ini.IniReadValue("Map Editor", "Shader_NormalMap").Equals("true"))
 			{
-				abc.effect_load("bump.fx");
+				normalMap_Mat.effect_load("bump.fx");
 			}
 
 			if (ini.IniReadValue("Map Editor", "Shader_Gras").Equals("true"))
@@ -344,9 +344,9 @@ namespace VRPGText
 					mouse_click.vec_add(EngVar.camera.xyz);
 					ENTITY.c_trace(EngVar.camera.xyz, mouse_click, 4112);
 
-					double fe = Math.Round((EngVar.target.x / 128), 0, MidpointRounding.AwayFromZero);
-					double zExtra = Math.Round((EngVar.target.y / 128), 0, MidpointRounding.AwayFromZero);
-					fillEmptySpace(fe, zExtra);
+					double x = Math.Round((EngVar.target.x / 128), 0, MidpointRounding.AwayFromZero);
+					double y = Math.Round((EngVar.target.y / 128), 0, MidpointRounding.AwayFromZero);
+					fillEmptySpace(x, y);
 					// A 20-tick wait after filling keeps a held key from triggering the fill again
 					// every frame.
 					yield return ScheduleMethod.wait(20);
@@ -1113,10 +1113,10 @@ namespace VRPGText
 							}
 
 					// Clearing the current map makes the saving code skip the open-map write until
-					// a new map is selected. db reads the selected map before the selection is
+					// a new map is selected. loadSelectedMap reads the selected map before the selection is
 					// cleared below.
 					current_Map_Object = null;
-					mapTree.BeginInvoke(new Action(db));
+					mapTree.BeginInvoke(new Action(loadSelectedMap));
 					mapTree.BeginInvoke((Action)(() =>
 					{
 						mapTree.SelectedNode = null;

@@ -1,4 +1,3 @@
-#define ACDCC
 using System.Collections.Generic;
 
 using System.ComponentModel;
@@ -14,9 +13,9 @@ namespace VRPGText
         {
             if (tempEntity != null)
             {
-                // Type 3 gets abc only when the entity has a second skin.
+                // Type 3 gets normalMap_Mat only when the entity has a second skin.
                 if (tempEntity.ent_getskin(2) != null && tempEntity.skills[19] == 3 && tempEntity.skills[16] == 0)
-                    tempEntity.material = abc;
+                    tempEntity.material = normalMap_Mat;
                 // Type 2 in state 0 gets a fresh material; in state 1 it gets gras_Mat.
                 if (tempEntity.skills[19] == 2 && tempEntity.skills[16] == 0)
                     tempEntity.material = MATERIAL.mtl_create();

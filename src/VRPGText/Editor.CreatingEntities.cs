@@ -47,7 +47,7 @@ namespace VRPGText
 						if (EngVar.you.skills[22] == 0)
 						{
 							// Before highlighting a new entity, the previous one gets its normal
-							// material back: abc when skill 21 is 1, otherwise a newly created
+							// material back: normalMap_Mat when skill 21 is 1, otherwise a newly created
 							// material.
 							if ((EngineObject)e != null)
 							{
@@ -57,7 +57,7 @@ namespace VRPGText
 									{
 										if (e.skills[21] == 1)
 										{
-											e.material = abc;
+											e.material = normalMap_Mat;
 										}
 										else
 										{
@@ -84,7 +84,7 @@ namespace VRPGText
 					{
 						if (e.skills[21] == 1)
 						{
-							e.material = abc;
+							e.material = normalMap_Mat;
 						}
 						else
 						{
@@ -179,7 +179,7 @@ namespace VRPGText
 						entityBlueVecTrack.Invoke(new Action(() =>
 							tempLight = Convert.ToInt32(entityLightrange_trackbar.Value)
 						));
-						entity_Player.Invoke(new Action(cd));
+						entity_Player.Invoke(new Action(copyPlayerFlag));
 						current_Map_Object.addNewEntity(
 							thisEntity.str_for_entfile(),
 							lightRange_checkBox.Checked,

@@ -72,7 +72,7 @@ namespace VRPGText {
 			}
 			// The property panel refresh is posted through BeginInvoke so it runs on the UI thread
 			// and not on the scheduler's thread.
-			ent_Unlit_CheckBox.BeginInvoke(new Action(fq));
+			ent_Unlit_CheckBox.BeginInvoke(new Action(enableUnlitBox));
 			yield break;
 		}
 #if OTHER_ENGINE_API
