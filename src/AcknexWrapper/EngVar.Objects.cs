@@ -4,7 +4,7 @@ using static AcknexWrapper.Scheduler;
 namespace AcknexWrapper
 {
     /// <summary>
-    /// The engine's object slots and the event slots not covered in EngVar.5.cs. An object slot
+    /// The engine's object slots and the event slots not covered in EngVar.InputAndEvents.cs. An object slot
     /// holds the address of the engine's object pointer, so a read follows it twice and a write
     /// stores the new object's address where the engine reads it.
     /// </summary>
@@ -49,7 +49,7 @@ namespace AcknexWrapper
         }
 
         /// <summary>
-        /// Events: as in EngVar.5.cs, the handler objects stay fixed; subscribers change through
+        /// Events: as in EngVar.InputAndEvents.cs, the handler objects stay fixed; subscribers change through
         /// += and -=.
         /// </summary>
         public static NativeEventHandler<EventVoid> on_grave { get { return onGraveEventHandler; } set { onGraveEventHandler.checkWhetherObjectEqualsForSetProperty(value); } }
