@@ -1,4 +1,4 @@
-// Form design of the Editor (InitializeComponent). Control fields: Editor.cs; components: Editor.2.cs.
+// Form design of the Editor (InitializeComponent). Control fields: Editor.cs; components: Editor.Construction.cs.
 using System;
 using System.ComponentModel;
 using System.Drawing;
