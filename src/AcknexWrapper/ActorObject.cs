@@ -102,7 +102,7 @@ namespace AcknexWrapper
 
             lock (objectReferences)
             {
-                if (!objectReferences.TryGetValue((IntPtr) objectToInvalidate, out referenceList))
+                if (!objectReferences.TryGetValue(objectToInvalidate, out referenceList))
                 {
                     return;
                 }

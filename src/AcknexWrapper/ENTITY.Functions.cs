@@ -15,7 +15,7 @@ namespace AcknexWrapper
             // The index is converted to fixed point and then cast to int, because the native entry
             // takes it as an int. The same pattern applies to every (int)Conversion.doubleToVar
             // below.
-            IntPtr ptr = NativeEngFun.ent_nextlight(this.EngineObjectPointer, (int)Conversion.doubleToVar(num));
+            IntPtr ptr = NativeEngFun.ent_nextlight(this.EngineObjectPointer, Conversion.doubleToVar(num));
             if (ptr == IntPtr.Zero)
             {
                 return null;
@@ -55,7 +55,7 @@ namespace AcknexWrapper
         /// </summary>
         public IntPtr ent_getmesh(double num, double lod)
         {
-            return NativeEngFun.ent_getmesh(this.EngineObjectPointer, (int)Conversion.doubleToVar(num), (int)Conversion.doubleToVar(lod));
+            return NativeEngFun.ent_getmesh(this.EngineObjectPointer, Conversion.doubleToVar(num), Conversion.doubleToVar(lod));
 
         }
 
@@ -64,7 +64,7 @@ namespace AcknexWrapper
         {
             // The engine's result is converted from fixed point. num and lod select the mesh slot
             // and level of detail in the same way as in ent_getmesh.
-            return Conversion.varToDouble(NativeEngFun.ent_setmesh(this.EngineObjectPointer, mesh, (int)Conversion.doubleToVar(num), (int)Conversion.doubleToVar(lod)));
+            return Conversion.varToDouble(NativeEngFun.ent_setmesh(this.EngineObjectPointer, mesh, Conversion.doubleToVar(num), Conversion.doubleToVar(lod)));
         }
 
 
@@ -72,7 +72,7 @@ namespace AcknexWrapper
         {
             // A zero pointer from the engine means there is no skin at that index. It is mapped to
             // null instead of an empty BMAP.
-            IntPtr bmap_ptr = NativeEngFun.ent_getskin(this.EngineObjectPointer, (int)Conversion.doubleToVar(num));
+            IntPtr bmap_ptr = NativeEngFun.ent_getskin(this.EngineObjectPointer, Conversion.doubleToVar(num));
             if (bmap_ptr == IntPtr.Zero)
             {
                 return null;
@@ -87,7 +87,7 @@ namespace AcknexWrapper
         public BMAP ent_setskin(BMAP bmap, double num)
         {
             // bmap is dereferenced without a check, so it must not be null.
-            IntPtr bmap_ptr = NativeEngFun.ent_setskin(this.EngineObjectPointer, bmap.getIntPtr(), (int)Conversion.doubleToVar(num));
+            IntPtr bmap_ptr = NativeEngFun.ent_setskin(this.EngineObjectPointer, bmap.getIntPtr(), Conversion.doubleToVar(num));
             if (bmap_ptr == IntPtr.Zero)
             {
                 return null;
@@ -108,7 +108,7 @@ namespace AcknexWrapper
             {
                 contactPtr = c.getIntPtr();
             }
-            IntPtr returnPtr = NativeEngFun.ent_getvertex(this.EngineObjectPointer, contactPtr, (int)Conversion.doubleToVar(num));
+            IntPtr returnPtr = NativeEngFun.ent_getvertex(this.EngineObjectPointer, contactPtr, Conversion.doubleToVar(num));
             if (returnPtr == IntPtr.Zero)
             {
                 return null;
@@ -126,7 +126,7 @@ namespace AcknexWrapper
         {
             // c is dereferenced here, so unlike ent_getvertex this method needs a non-null
             // contact.
-            IntPtr returnPtr = NativeEngFun.ent_setvertex(this.EngineObjectPointer, c.getIntPtr(), (int)Conversion.doubleToVar(num));
+            IntPtr returnPtr = NativeEngFun.ent_setvertex(this.EngineObjectPointer, c.getIntPtr(), Conversion.doubleToVar(num));
             if (returnPtr == IntPtr.Zero)
             {
                 return null;
@@ -142,7 +142,7 @@ namespace AcknexWrapper
         {
             // The returned pointer goes to createFromPointer without a zero check, unlike
             // ent_getskin.
-            IntPtr ptr = NativeEngFun.ent_mtlset(this.EngineObjectPointer, material.getIntPtr(), (int)Conversion.doubleToVar(skin));
+            IntPtr ptr = NativeEngFun.ent_mtlset(this.EngineObjectPointer, material.getIntPtr(), Conversion.doubleToVar(skin));
             return MATERIAL.createFromPointer(ptr);
         }
 
@@ -155,7 +155,7 @@ namespace AcknexWrapper
             CONTACT c = new CONTACT();
             // The result is still wrapped from the returned pointer rather than returning c
             // directly.
-            IntPtr returnPtr = NativeEngFun.ent_getvertex(this.EngineObjectPointer, c.getIntPtr(), (int)Conversion.doubleToVar(num));
+            IntPtr returnPtr = NativeEngFun.ent_getvertex(this.EngineObjectPointer, c.getIntPtr(), Conversion.doubleToVar(num));
             if (returnPtr == IntPtr.Zero)
             {
                 return null;
@@ -203,7 +203,7 @@ namespace AcknexWrapper
             {
                 entityPtr = entity.getIntPtr();
             }
-            IntPtr ptr = NativeEngFun.ent_getdecal(entityPtr, (int)Conversion.doubleToVar(mesh), (int)Conversion.doubleToVar(num));
+            IntPtr ptr = NativeEngFun.ent_getdecal(entityPtr, Conversion.doubleToVar(mesh), Conversion.doubleToVar(num));
             if (ptr == IntPtr.Zero)
             {
                 return null;
@@ -229,7 +229,7 @@ namespace AcknexWrapper
 
         public double ent_status(double mode)
         {
-            return Conversion.varToDouble(NativeEngFun.ent_status(this.EngineObjectPointer, (int)Conversion.doubleToVar(mode)));
+            return Conversion.varToDouble(NativeEngFun.ent_status(this.EngineObjectPointer, Conversion.doubleToVar(mode)));
         }
 
         public static ENTITY ent_for_name(string name)
@@ -284,14 +284,14 @@ namespace AcknexWrapper
         {
             // sound is dereferenced without a check. The result is wrapped without a zero check,
             // so a handle is built from whatever pointer comes back.
-            return SOUND_SOURCE.createFromPointer(NativeEngFun.ent_playsound(this.EngineObjectPointer, sound.getIntPtr(), (int)Conversion.doubleToVar(volume)));
+            return SOUND_SOURCE.createFromPointer(NativeEngFun.ent_playsound(this.EngineObjectPointer, sound.getIntPtr(), Conversion.doubleToVar(volume)));
         }
 
 
         public SOUND_SOURCE ent_playloop(SOUND sound, double volume)
         {
             // This follows the same rules as ent_playsound.
-            return SOUND_SOURCE.createFromPointer(NativeEngFun.ent_playloop(this.EngineObjectPointer, sound.getIntPtr(), (int)Conversion.doubleToVar(volume)));
+            return SOUND_SOURCE.createFromPointer(NativeEngFun.ent_playloop(this.EngineObjectPointer, sound.getIntPtr(), Conversion.doubleToVar(volume)));
         }
       
        
@@ -305,7 +305,7 @@ namespace AcknexWrapper
         {
             // The three buffer pointers are forwarded untouched. Callers must supply locations the
             // engine can write into.
-            return Conversion.varToDouble(NativeEngFun.ent_buffers(this.EngineObjectPointer, (int)Conversion.doubleToVar(num), (int)Conversion.doubleToVar(lod), ppVerts, ppTris, ppAttribs));
+            return Conversion.varToDouble(NativeEngFun.ent_buffers(this.EngineObjectPointer, Conversion.doubleToVar(num), Conversion.doubleToVar(lod), ppVerts, ppTris, ppAttribs));
         }
 
 
@@ -349,7 +349,7 @@ namespace AcknexWrapper
            {
                throw new Exception("pos mustn't be null");
            }
-           return Conversion.varToDouble(NativeEngFun.c_content(pos.getIntPtr(), (int)Conversion.doubleToVar(mode)));  
+           return Conversion.varToDouble(NativeEngFun.c_content(pos.getIntPtr(), Conversion.doubleToVar(mode)));  
         }
 
         /// <summary>
@@ -372,7 +372,7 @@ namespace AcknexWrapper
             }
             // All three vectors are checked above, so none of them can reach the engine as a zero
             // pointer.
-            return Conversion.varToDouble(NativeEngFun.c_scan(pos.getIntPtr(), ang.getIntPtr(), sector.getIntPtr(), (int)Conversion.doubleToVar(mode)));
+            return Conversion.varToDouble(NativeEngFun.c_scan(pos.getIntPtr(), ang.getIntPtr(), sector.getIntPtr(), Conversion.doubleToVar(mode)));
         }
 
 
@@ -387,7 +387,7 @@ namespace AcknexWrapper
                 throw new Exception("to mustn't be null");
             }
             // Both end points are required. The converted result is returned as a double.
-            return Conversion.varToDouble(NativeEngFun.c_trace(from.getIntPtr(), to.getIntPtr(), (int)Conversion.doubleToVar(mode)));
+            return Conversion.varToDouble(NativeEngFun.c_trace(from.getIntPtr(), to.getIntPtr(), Conversion.doubleToVar(mode)));
         }
 
 
@@ -402,7 +402,7 @@ namespace AcknexWrapper
                 throw new Exception("absdist mustn't be null");
             }
             // reldist and absdist are both required. Neither may be null.
-            return Conversion.varToDouble(NativeEngFun.c_move(this.EngineObjectPointer, reldist.getIntPtr(), absdist.getIntPtr(), (int)Conversion.doubleToVar(mode)));
+            return Conversion.varToDouble(NativeEngFun.c_move(this.EngineObjectPointer, reldist.getIntPtr(), absdist.getIntPtr(), Conversion.doubleToVar(mode)));
         }
 
         public double c_rotate(Angle angle, int mode)
@@ -412,7 +412,7 @@ namespace AcknexWrapper
                 throw new Exception("angle mustn't be null");
             }
             // A null angle throws before the engine is called.
-            return Conversion.varToDouble(NativeEngFun.c_rotate(this.EngineObjectPointer, angle.getIntPtr(), (int)Conversion.doubleToVar(mode)));
+            return Conversion.varToDouble(NativeEngFun.c_rotate(this.EngineObjectPointer, angle.getIntPtr(), Conversion.doubleToVar(mode)));
         }
 
         public double c_setminmax()
@@ -423,7 +423,7 @@ namespace AcknexWrapper
         public double c_updatehull(int frame)
         {
             // The frame number is converted to fixed point like the other int modes.
-            return Conversion.varToDouble(NativeEngFun.c_updatehull(this.EngineObjectPointer, (int)Conversion.doubleToVar(frame)));
+            return Conversion.varToDouble(NativeEngFun.c_updatehull(this.EngineObjectPointer, Conversion.doubleToVar(frame)));
         }
 
         public static double c_ignore(int[] groupsToIgnore)
@@ -624,11 +624,11 @@ namespace AcknexWrapper
             // or 0, not the plain integers.
             if (on)
             {
-                turnOn = (int)Conversion.doubleToVar(1);
+                turnOn = Conversion.doubleToVar(1);
             }
             else
             {
-                turnOn = (int)Conversion.doubleToVar(0);
+                turnOn = Conversion.doubleToVar(0);
             }
             // ent is dereferenced without a check, so callers must pass a non-null entity.
             // pXent_setbodyflagall only ever passes entities it is currently walking.

@@ -1481,7 +1481,7 @@ namespace AcknexWrapper
         {
             // The cast to EngineObject makes the null check use that type's comparison, not
             // MATERIAL's.
-            if ((EngineObject)from == null)
+            if (from == null)
                 throw new Exception("from mustn't be null!");
             // The effects are copied into this material, which is passed first, from the other
             // material. The returned pointer comes straight from the engine without any check.

@@ -206,7 +206,7 @@ namespace AcknexWrapper
         {
             get { return Conversion.getIntFromIntPtr(decayHfLimitPointer); }
             // The cast is a no-op because the value is already an int.
-            private set { Conversion.setIntFromIntPtr(decayHfLimitPointer, (int)value); }
+            private set { Conversion.setIntFromIntPtr(decayHfLimitPointer, value); }
 
         }
 

@@ -164,13 +164,13 @@ namespace VRPGText {
 				for(int j = 0; j > gridRange_integ_02Y - 1; j--) {
 					ENTITY.ent_create(this.yed_Ptr.returnPath() + "\\Maps\\Tiles\\TileFlat.mdl", new Vector(((128) * (double)i), (128) * ((double)j), 0), new EventIntPtr(create_tempGround));
 					
-					Editor_Grid newGrid = new Editor_Grid(new vector((((decimal)128 * (decimal)i)), (((decimal)128 * (decimal)j)), 0));
+					Editor_Grid newGrid = new Editor_Grid(new vector(((128 * (decimal)i)), ((128 * (decimal)j)), 0));
 					this.current_Map_Object.gridLine.Add(newGrid);
 				}
 				for(int j = 0; j < gridRange_integ_01Y; j++) {
 					ENTITY.ent_create(this.yed_Ptr.returnPath() + "\\Maps\\Tiles\\TileFlat.mdl", new Vector(((128) * (double)i), (128) * ((double)j), 0), new EventIntPtr(create_tempGround));
 					
-					Editor_Grid newGrid = new Editor_Grid(new vector((((decimal)128 * (decimal)i)), (((decimal)128 * (decimal)j)), 0));
+					Editor_Grid newGrid = new Editor_Grid(new vector(((128 * (decimal)i)), ((128 * (decimal)j)), 0));
 					this.current_Map_Object.gridLine.Add(newGrid);
 				}
 			}
@@ -248,11 +248,11 @@ namespace VRPGText {
 			gridRange_integ_02Y = (gridRange_integ_02Y) * -1;
 			for(int i = gridRange_integ_01X; i < gridRange_integ_02X ; i++) {
 				for(int j = 0; j > gridRange_integ_02Y - 1; j--) {
-					Editor_Grid newGrid = new Editor_Grid(new vector((((decimal)128 * (decimal)i)), (((decimal)128 * (decimal)j)), 0));
+					Editor_Grid newGrid = new Editor_Grid(new vector(((128 * (decimal)i)), ((128 * (decimal)j)), 0));
 					this.current_Map_Object.gridLine.Add(newGrid);
 				}
 				for(int j = 0; j < gridRange_integ_01Y; j++) {
-					Editor_Grid newGrid = new Editor_Grid(new vector((((decimal)128 * (decimal)i)), (((decimal)128 * (decimal)j)), 0));
+					Editor_Grid newGrid = new Editor_Grid(new vector(((128 * (decimal)i)), ((128 * (decimal)j)), 0));
 					this.current_Map_Object.gridLine.Add(newGrid);
 				}
 			}

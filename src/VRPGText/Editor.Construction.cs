@@ -638,7 +638,7 @@ namespace VRPGText
                 // In place mode the colour goes to the entity being placed. Otherwise it goes to
                 // the selected entity and is saved, with red stored in lightRange_Value.x, green
                 // in .y and blue in .z.
-                if ((EngineObject)flyingEntity != null && Place_Mode_checkBox.Checked)
+                if (flyingEntity != null && Place_Mode_checkBox.Checked)
                 {
                     flyingEntity.red = entityRedVecTrack.Value;
                 }
@@ -658,7 +658,7 @@ namespace VRPGText
             if (selectedEntity.Text != "NONE")
             {
 
-                if ((EngineObject)flyingEntity != null && Place_Mode_checkBox.Checked)
+                if (flyingEntity != null && Place_Mode_checkBox.Checked)
                 {
                     flyingEntity.blue = entityBlueVecTrack.Value;
                 }
@@ -677,7 +677,7 @@ namespace VRPGText
             if (selectedEntity.Text != "NONE")
             {
 
-                if ((EngineObject)flyingEntity != null && Place_Mode_checkBox.Checked)
+                if (flyingEntity != null && Place_Mode_checkBox.Checked)
                 {
                     flyingEntity.green = entityGreenVecTrack.Value;
                 }

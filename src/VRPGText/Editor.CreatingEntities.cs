@@ -49,7 +49,7 @@ namespace VRPGText
 							// Before highlighting a new entity, the previous one gets its normal
 							// material back: normalMap_Mat when skill 21 is 1, otherwise a newly created
 							// material.
-							if ((EngineObject)e != null)
+							if (e != null)
 							{
 								if (e.skills[22] == 0)
 								{
@@ -61,7 +61,7 @@ namespace VRPGText
 										}
 										else
 										{
-											e.material = (MATERIAL)AcknexWrapper.MATERIAL.mtl_create();
+											e.material = AcknexWrapper.MATERIAL.mtl_create();
 										}
 									}
 								}
@@ -80,7 +80,7 @@ namespace VRPGText
 				{
 					// Outside block mode any leftover highlight is cleared so no entity stays
 					// marked.
-					if ((EngineObject)e != null)
+					if (e != null)
 					{
 						if (e.skills[21] == 1)
 						{
@@ -88,7 +88,7 @@ namespace VRPGText
 						}
 						else
 						{
-							e.material = (MATERIAL)AcknexWrapper.MATERIAL.mtl_create();
+							e.material = AcknexWrapper.MATERIAL.mtl_create();
 						}
 
 						e = null;
@@ -100,7 +100,7 @@ namespace VRPGText
 					// space does not reuse the previous values.
 					fillEntity_Name = "";
 					fillEntity_Z = 0;
-					if ((EngineObject)EngVar.mouse_ent != null)
+					if (EngVar.mouse_ent != null)
 					{
 						fillEntity_Name = EngVar.mouse_ent.str_for_entname();
 						fillEntity_Z = EngVar.mouse_ent.z;

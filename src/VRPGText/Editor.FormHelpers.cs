@@ -840,7 +840,7 @@ namespace VRPGText
                         Editor.thisEntity = ENTITY.createFromPointer(p);
                         Editor.thisEntity.group = 1;
                         Editor.thisEntity.skills[19] = 3;
-                        Editor.thisEntity.scale_z = (double)Editor.scaleGlobalBlock;
+                        Editor.thisEntity.scale_z = scaleGlobalBlock;
 
                         Editor.thisEntity.ent_cloneskin();
                         // Dictionary keys are texture paths with every backslash removed, for

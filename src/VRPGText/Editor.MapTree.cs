@@ -535,7 +535,7 @@ namespace VRPGText
                 // a valid combo index, or the assignment throws.
                 Fog.trackBar1.Value = current_Map_Object.fog_Begin;
                 Fog.trackBar2.Value = current_Map_Object.fog_End;
-                Fog.comboBox1.SelectedIndex = (int)current_Map_Object.fog_Color;
+                Fog.comboBox1.SelectedIndex = current_Map_Object.fog_Color;
             }
         }
 
@@ -940,7 +940,7 @@ namespace VRPGText
                 {
                     Fog.trackBar1.Value = current_Map_Object.fog_Begin;
                     Fog.trackBar2.Value = current_Map_Object.fog_End;
-                    Fog.comboBox1.SelectedIndex = (int)current_Map_Object.fog_Color;
+                    Fog.comboBox1.SelectedIndex = current_Map_Object.fog_Color;
                     Fog.fogBeginText.Text = Fog.trackBar1.Value.ToString();
                     Fog.fogEndText.Text = Fog.trackBar2.Value.ToString();
                 }

@@ -29,11 +29,11 @@ namespace VRPGText
 
             if (tempUndoEntity.selfColor_Active) tempUndoEnt.LIGHT = true;
 
-            tempUndoEnt.scale_x = (double)tempUndoEntity.scale;
-            tempUndoEnt.scale_y = (double)tempUndoEntity.scale;
-            tempUndoEnt.scale_z = (double)tempUndoEntity.scale;
+            tempUndoEnt.scale_x = tempUndoEntity.scale;
+            tempUndoEnt.scale_y = tempUndoEntity.scale;
+            tempUndoEnt.scale_z = tempUndoEntity.scale;
 
-            tempUndoEnt.pan = (double)tempUndoEntity.pan;
+            tempUndoEnt.pan = tempUndoEntity.pan;
 
             // Lichtstärke
             if (tempUndoEntity.lightRange_Active)

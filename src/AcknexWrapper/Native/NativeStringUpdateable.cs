@@ -67,7 +67,7 @@ namespace AcknexWrapper.Native
 			}
 			// Address of the chars field, used so the buffer pointer can be swapped without
 			// rewriting the whole struct.
-			pointerToNativeStringStructCharPointer = (IntPtr)(pointerToNativeStringStruct + (int)Marshal.OffsetOf(typeof(NativeSTRING), "chars"));
+			pointerToNativeStringStructCharPointer = pointerToNativeStringStruct + (int)Marshal.OffsetOf(typeof(NativeSTRING), "chars");
 			// The starting buffer is stored into the struct; updateStringGet later links a new
 			// buffer into chars.
 			charPointer = Conversion.getIntPtrForString("test");
