@@ -106,11 +106,10 @@ namespace VRPGText
 
                 foreach (String file in mapScripts)
                 {
-                    String openFile = file;
                     TextDatei tempFile = new TextDatei();
                     int pos = 0;
                     String temp = "";
-                    String tempFile_ = tempFile.ReadFile(openFile);
+                    String tempFile_ = tempFile.ReadFile(file);
 
 
                     // Walks every "action" occurrence in the script. Each pass trims the text to

@@ -112,11 +112,10 @@ namespace VRPGText
 			}
 			foreach (Editor_Tile tile in current_Map_Object.tileList)
 			{
-				Editor_Tile placeholder = tile;
 				// Tile ids are 1-based, so id N lands in slot N-1; an id of zero or above
 				// dataAmount throws IndexOutOfRange.
-				tileStringArray[placeholder.id - 1] = placeholder.picture;
-				normalMap[placeholder.id - 1] = placeholder.normalMap;
+				tileStringArray[tile.id - 1] = tile.picture;
+				normalMap[tile.id - 1] = tile.normalMap;
 			}
 
 			// Sorted by id so entities are created in id order.
@@ -131,13 +130,12 @@ namespace VRPGText
 			 */
 			foreach (Editor_Entity tempEnt in current_Map_Object.entityList)
 			{
-				Editor_Entity placeholder = tempEnt;
-				entityContainer[placeholder.id - 1].id = placeholder.id;
-				entityContainer[placeholder.id - 1].lightStrength = placeholder.lightStrength;
-				entityContainer[placeholder.id - 1].lightRange_Value.x = placeholder.lightRange_Value.x;
-				entityContainer[placeholder.id - 1].lightRange_Value.y = placeholder.lightRange_Value.y;
-				entityContainer[placeholder.id - 1].lightRange_Value.z = placeholder.lightRange_Value.z;
-				entityContainer[placeholder.id - 1].position = placeholder.position;
+				entityContainer[tempEnt.id - 1].id = tempEnt.id;
+				entityContainer[tempEnt.id - 1].lightStrength = tempEnt.lightStrength;
+				entityContainer[tempEnt.id - 1].lightRange_Value.x = tempEnt.lightRange_Value.x;
+				entityContainer[tempEnt.id - 1].lightRange_Value.y = tempEnt.lightRange_Value.y;
+				entityContainer[tempEnt.id - 1].lightRange_Value.z = tempEnt.lightRange_Value.z;
+				entityContainer[tempEnt.id - 1].position = tempEnt.position;
 			}
 			// tex_share set to 1 lets entities of the same model share one texture instead of
 			// loading a copy each.
@@ -222,58 +220,56 @@ namespace VRPGText
 				}
 				foreach (Editor_Tile tile in current_Map_Object.tileList)
 				{
-					Editor_Tile placeholder = tile;
 					// tempTile is read by the block_Mode_Load event of the entity created next,
 					// which is why it is set before each ent_create and cleared after the loop.
-					tempTile = placeholder;
-					if (placeholder.tileType == 1)
+					tempTile = tile;
+					if (tile.tileType == 1)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Tile.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Tile.mdl", new Vector((double)tile.position.x + 0, (double)tile.position.y + 0, (double)tile.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
-					else if (placeholder.tileType == 2)
+					else if (tile.tileType == 2)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\TileFlat.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\TileFlat.mdl", new Vector((double)tile.position.x + 0, (double)tile.position.y + 0, (double)tile.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
-					else if (placeholder.tileType == 3)
+					else if (tile.tileType == 3)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Cylinder.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Cylinder.mdl", new Vector((double)tile.position.x + 0, (double)tile.position.y + 0, (double)tile.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
-					else if (placeholder.tileType == 4)
+					else if (tile.tileType == 4)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\FlatCylinder.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\FlatCylinder.mdl", new Vector((double)tile.position.x + 0, (double)tile.position.y + 0, (double)tile.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
-					else if (placeholder.tileType == 5)
+					else if (tile.tileType == 5)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Step.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Step.mdl", new Vector((double)tile.position.x + 0, (double)tile.position.y + 0, (double)tile.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
-					else if (placeholder.tileType == 6)
+					else if (tile.tileType == 6)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\StepFlat.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\StepFlat.mdl", new Vector((double)tile.position.x + 0, (double)tile.position.y + 0, (double)tile.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
-					else if (placeholder.tileType == 7)
+					else if (tile.tileType == 7)
 					{
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Obstacle.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\Obstacle.mdl", new Vector((double)tile.position.x + 0, (double)tile.position.y + 0, (double)tile.position.z),
 						new EventIntPtr(block_Mode_Load));
 					}
 				}
 				tempTile = null;
 				foreach (Editor_Entity currentEnt in current_Map_Object.entityList)
 				{
-					Editor_Entity placeholder = currentEnt;
 					// tempEnt is read by the LoadMapEntity event of the created entity, so
 					// it has to point at the current record first.
-					tempEnt = placeholder;
+					tempEnt = currentEnt;
 					// A missing model file is reported and skipped; the rest of the map keeps
 					// loading.
 					if (File.Exists(yed_Ptr.returnPath() + @"\Models\" + tempEnt.model))
 					{
-						tempEntity = ENTITY.ent_create(tempEnt.model, new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, (double)placeholder.position.z),
+						tempEntity = ENTITY.ent_create(tempEnt.model, new Vector((double)currentEnt.position.x + 0, (double)currentEnt.position.y + 0, (double)currentEnt.position.z),
 						new EventIntPtr(LoadMapEntity));
 					}
 					else
@@ -374,8 +370,7 @@ namespace VRPGText
 				{
 					foreach (Editor_Grid gridLine in current_Map_Object.gridLine)
 					{
-						Editor_Grid placeholder = gridLine;
-						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\TileFlat.mdl", new Vector((double)placeholder.position.x + 0, (double)placeholder.position.y + 0, 0),
+						ENTITY.ent_create(yed_Ptr.returnPath() + @"\Maps\Tiles\TileFlat.mdl", new Vector((double)gridLine.position.x + 0, (double)gridLine.position.y + 0, 0),
 						new EventIntPtr(create_tempGround));
 					}
 				}
