@@ -211,7 +211,7 @@ namespace VRPGText
 						if (!TextureNow.Equals(""))
 						{
 							ENTITY.c_ignore(2, 3, 0);
-							ENTITY.c_trace(EngVar.mouse_pos3d, mouse_click, 0x80000);
+							ENTITY.c_trace(EngVar.mouse_pos3d, mouse_click, Flags.USE_POLYGON);
 							// Snaps to a 128-unit grid: x = 200 gives 200/128 ≈ 1.56, which rounds
 							// to 2, so the tile goes at 256. Step tiles use a 64-unit grid.
 							var posX = Round(EngVar.target.x / 128, 0, MidpointRounding.AwayFromZero);
@@ -270,7 +270,7 @@ namespace VRPGText
 							mouse_click.vec_normalize(5000.0);
 							mouse_click.vec_add(EngVar.mouse_pos3d);
 							ENTITY.c_ignore(2, 3, 0);
-							ENTITY.c_trace(EngVar.camera.xyz, mouse_click, 0x2000);
+							ENTITY.c_trace(EngVar.camera.xyz, mouse_click, Flags.USE_BOX);
 							// The fill uses the hit height together with the snapped 128-grid
 							// cell.
 							fillEntity_Z = EngVar.hit.z;

@@ -411,7 +411,7 @@ namespace VRPGText
             // An unset or empty fill name disables filling entirely.
             if (fillEntity_Name != null)
                 if (!fillEntity_Name.Equals(""))
-                    if (ENTITY.c_trace(new Vector(x * 128, y * 128, 10000), new Vector(x * 128, y * 128, fillEntity_Z - 0.3), 2097152) > 0)
+                    if (ENTITY.c_trace(new Vector(x * 128, y * 128, 10000), new Vector(x * 128, y * 128, fillEntity_Z - 0.3), Flags.IGNORE_FLAG2) > 0)
                     {
 
 
