@@ -399,7 +399,7 @@ namespace AcknexWrapper
                 // attached, so re-creating a digit display replaces its getter instead of stacking
                 // a second one.
                 Scheduler.removeNativeVarUpdateableFromPanel(this, 1, (int)returnValue);
-                variableRef.isAttachedToPanel(this, 1, (int)returnValue);
+                variableRef.attachToPanel(this, 1, (int)returnValue);
                 // The scheduler keeps the updateable after this call and refreshes the native
                 // variable from the managed getter, so the engine sees changes to the value
                 // without further calls.
@@ -435,7 +435,7 @@ namespace AcknexWrapper
                 // Text displays share kind 1 with digit displays, but they are removed through the
                 // string-specific scheduler list.
                 Scheduler.removeNativeStringUpdateableFromPanel(this, 1, (int)returnValue);
-                variableRef.isAttachedToPanel(this, 1, (int)returnValue);
+                variableRef.attachToPanel(this, 1, (int)returnValue);
                 Scheduler.addNativeStringUpdateable(variableRef);
             }
             return returnValue;
@@ -473,7 +473,7 @@ namespace AcknexWrapper
                 // is removed first, so re-adding a needle at an existing index leaves one getter
                 // per element.
                 Scheduler.removeNativeVarUpdateableFromPanel(this, 6, (int)returnValue);
-                variableRef.isAttachedToPanel(this, 6, (int)returnValue);
+                variableRef.attachToPanel(this, 6, (int)returnValue);
                 Scheduler.addNativeVarUpdateable(variableRef);
             }
             return returnValue;
@@ -574,7 +574,7 @@ namespace AcknexWrapper
                 // setter, so changes the engine makes through the knob can flow back to managed
                 // code.
                 Scheduler.removeNativeVarUpdateableFromPanel(this, 4, (int)returnValue);
-                variableRef.isAttachedToPanel(this, 4, (int)returnValue);
+                variableRef.attachToPanel(this, 4, (int)returnValue);
                 Scheduler.addNativeVarUpdateable(variableRef);
             }
             return returnValue;
@@ -598,7 +598,7 @@ namespace AcknexWrapper
                 // Unlike the other setters, this registration is keyed by the caller's type and
                 // num, not by the engine's return value.
                 Scheduler.removeNativeVarUpdateableFromPanel(this, type, num);
-                variableRef.isAttachedToPanel(this, type, num);
+                variableRef.attachToPanel(this, type, num);
                 Scheduler.addNativeVarUpdateable(variableRef);
             }
             return returnValue;
@@ -644,13 +644,13 @@ namespace AcknexWrapper
                 // is created exactly when px is non-null.
                 if (px != null)
                 {
-                    variableRefX.isAttachedToPanel(this, 5, (int)returnValue);
+                    variableRefX.attachToPanel(this, 5, (int)returnValue);
                     Scheduler.addNativeVarUpdateable(variableRefX);
                 }
 
                 if (py != null)
                 { 
-                    variableRefY.isAttachedToPanel(this, 5, (int)returnValue);
+                    variableRefY.attachToPanel(this, 5, (int)returnValue);
                     Scheduler.addNativeVarUpdateable(variableRefY);
                 }
             }

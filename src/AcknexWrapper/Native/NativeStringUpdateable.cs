@@ -23,10 +23,7 @@ namespace AcknexWrapper.Native
 			return number;
 		}
 
-		/// <summary>
-		/// Despite the name, this sets the panel, type and number rather than testing them.
-		/// </summary>
-		public void isAttachedToPanel(PANEL panel, int type, int number)
+		public void attachToPanel(PANEL panel, int type, int number)
 		{
 			this.panel = panel;
 			this.type = type;

@@ -24,7 +24,7 @@ namespace AcknexWrapper.Native
 			return number;
 		}
 
-		public void isAttachedToPanel(PANEL panel, int type, int number)
+		public void attachToPanel(PANEL panel, int type, int number)
 		{
 			this.panel = panel;
 			this.type = type;
