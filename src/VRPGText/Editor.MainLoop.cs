@@ -140,7 +140,7 @@ namespace VRPGText
 					yed_Ptr.BMAP_SKY_DICTIONARY.Add(s.Substring(s.LastIndexOf('\\') + 1, s.Length - s.LastIndexOf('\\') - 1), BMAP.bmap_create(s.Substring(s.LastIndexOf('\\') + 1, s.Length - s.LastIndexOf('\\') - 1)));
 				}
 			}
-			Vector teko = new Vector();
+			Vector traceEnd = new Vector();
 			// The loop ends only when engine_frame stops returning 1; the wait after the loop
 			// gives the scheduler one last step before the coroutine finishes.
 			while (EngFun.engine_frame() == 1)
@@ -159,17 +159,17 @@ namespace VRPGText
 						// The screen centre is a 2D point with depth 0. vec_for_screen turns it
 						// into a world position along the camera view, which then serves as the
 						// end point of the trace.
-						teko.vec_set(new Vector(EngVar.screen_size.x / 2, EngVar.screen_size.y / 2, 0));
-						teko.vec_for_screen(EngVar.camera);
+						traceEnd.vec_set(new Vector(EngVar.screen_size.x / 2, EngVar.screen_size.y / 2, 0));
+						traceEnd.vec_for_screen(EngVar.camera);
 						if (ignoreEntities.Checked)
 						{
 							AcknexWrapper.ENTITY.c_ignore(2, 3, 0);
-							AcknexWrapper.ENTITY.c_trace(EngVar.camera.xyz, teko, 0);
+							AcknexWrapper.ENTITY.c_trace(EngVar.camera.xyz, traceEnd, 0);
 						}
 						else
 						{
 							ENTITY.c_ignore(3, 0);
-							ENTITY.c_trace(EngVar.camera.xyz, teko, 2097154);
+							ENTITY.c_trace(EngVar.camera.xyz, traceEnd, 2097154);
 						}
 						// target holds the hit point of the last c_trace. If the trace hits
 						// nothing, the preview takes whatever target value the engine left there.
@@ -192,18 +192,18 @@ namespace VRPGText
 					// The ray runs from the camera along the mouse direction, scaled to 4000
 					// units. Anything farther away than that is never hit, and the preview does
 					// not snap to it.
-					teko.vec_set(EngVar.mouse_dir3d);
-					teko.vec_normalize(4000);
-					teko.vec_add(EngVar.camera.xyz);
+					traceEnd.vec_set(EngVar.mouse_dir3d);
+					traceEnd.vec_normalize(4000);
+					traceEnd.vec_add(EngVar.camera.xyz);
 					if (ignoreEntities.Checked)
 					{
 						AcknexWrapper.ENTITY.c_ignore(2, 3, 0);
-						AcknexWrapper.ENTITY.c_trace(EngVar.camera.xyz, teko, 0);
+						AcknexWrapper.ENTITY.c_trace(EngVar.camera.xyz, traceEnd, 0);
 					}
 					else
 					{
 						ENTITY.c_ignore(3, 0);
-						ENTITY.c_trace(EngVar.camera.xyz, teko, 2097154);
+						ENTITY.c_trace(EngVar.camera.xyz, traceEnd, 2097154);
 					}
 					flyingEntity.xyz.vec_set(EngVar.target);
 					flyingEntity.pan = entity_Rotation;
