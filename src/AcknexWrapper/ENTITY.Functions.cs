@@ -12,9 +12,8 @@ namespace AcknexWrapper
         */
         public ENTITY ent_nextlight(double num)
         {
-            // The index is converted to fixed point and then cast to int, because the native entry
-            // takes it as an int. The same pattern applies to every (int)Conversion.doubleToVar
-            // below.
+            // The index is converted to fixed point, which the native entry takes as an int. The
+            // same applies to every Conversion.doubleToVar below.
             IntPtr ptr = NativeEngFun.ent_nextlight(this.EngineObjectPointer, Conversion.doubleToVar(num));
             if (ptr == IntPtr.Zero)
             {
@@ -182,8 +181,7 @@ namespace AcknexWrapper
             {
                 throw new Exception("bmap may not be null!");
             }
-            // size and angle are passed as converted values, without the int cast used by the
-            // per-entity calls.
+            // size and angle are passed as converted values, as in the per-entity calls.
             IntPtr ptr = NativeEngFun.ent_decal(entityPtr, bmap.getIntPtr(), Conversion.doubleToVar(size), Conversion.doubleToVar(angle));
             if (ptr == IntPtr.Zero)
             {

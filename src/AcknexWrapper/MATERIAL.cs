@@ -1479,8 +1479,7 @@ namespace AcknexWrapper
         /// <returns>pointer to the (empty) effect structure</returns>
         public IntPtr effect_cpy(MATERIAL from)
         {
-            // The cast to EngineObject makes the null check use that type's comparison, not
-            // MATERIAL's.
+            // The null check uses EngineObject's comparison, which MATERIAL inherits.
             if (from == null)
                 throw new Exception("from mustn't be null!");
             // The effects are copied into this material, which is passed first, from the other

@@ -205,7 +205,6 @@ namespace AcknexWrapper
         public int decayHfLimit
         {
             get { return Conversion.getIntFromIntPtr(decayHfLimitPointer); }
-            // The cast is a no-op because the value is already an int.
             private set { Conversion.setIntFromIntPtr(decayHfLimitPointer, value); }
 
         }
