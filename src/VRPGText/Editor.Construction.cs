@@ -435,7 +435,7 @@ namespace VRPGText
                 {
                     if (n.Text.Equals(object_.mapContainer[i]))
                     {
-                        CreateNodes(n, object_, i + 1);
+                        if (i + 1 < object_.mapContainer.Count) CreateNodes(n, object_, i + 1);
                         found = true;
                     }
                 }
