@@ -433,7 +433,7 @@ namespace VRPGText
                                     fillEmptySpace_ON = true;
                                     // The first checked tile shape wins, in this order: cube, flat
                                     // cube, cylinder, flat cylinder. With none checked, no tile is
-                                    // placed but the fill still spreads.
+                                    // placed and the fill stops.
                                     if (CubeTile.Checked == true)
                                     {
                                         tileType = 1;
@@ -465,6 +465,11 @@ namespace VRPGText
                                                         new Vector(x * 128, y * 128, EngVar.target.z),
                                                         block_Mode
                                                        );
+                                    }
+                                    else
+                                    {
+                                        fillEmptySpace_ON = false;
+                                        return;
                                     }
                                 }
                                 catch (System.NullReferenceException)

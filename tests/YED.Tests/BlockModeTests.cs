@@ -206,6 +206,14 @@ namespace YED.Tests
                     session.WaitFor(() => Tiles(session).Count == before + 1, "a middle tile");
                 }
 
+                // With no tile shape checked, a fill places nothing and the editor goes on.
+                session.OnForm(() => EditorSession.Field<CheckBox>(session.Editor, "flatCubeTile").Checked = false);
+                session.Handler("fillTiles_Button_Click");
+                session.CameraAbove(-128, 0);
+                session.Click();
+                session.Frames(30);
+                Assert.Equal(2, Tiles(session).Count);
+
                 session.OnForm(() => EditorSession.Field<CheckBox>(session.Editor, "CubeTile").Checked = true);
                 session.Handler("fillTiles_Button_Click");
                 session.CameraAbove(-128, 0);
