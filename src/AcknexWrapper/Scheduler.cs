@@ -836,10 +836,12 @@ namespace AcknexWrapper
 					foreach (EventVoid functionToAdd in functionsToAdd) {
 						AddEventVoid(functionToAdd);
 					}
-					foreach (ScheduleEventObjectPair eventObject in AddObjectFunctionsThreadSafeList) {
+					LinkedList<ScheduleEventObjectPair> objectFunctionsToAdd = AddObjectFunctionsThreadSafeList;
+					AddObjectFunctionsThreadSafeList = new System.Collections.Generic.LinkedList<ScheduleEventObjectPair>();
+					foreach (ScheduleEventObjectPair eventObject in objectFunctionsToAdd) {
 						AddEventObject(eventObject.eventObject, eventObject.parameter);
 					}
-					AddObjectFunctionsThreadSafeList.Clear();
+					objectFunctionsToAdd.Clear();
 				}
 				AddToScheduleList(LateScheduleList, LateAddToScheduleList);
 				AddToScheduleList(LatestScheduleList, LatestAddToScheduleList);

@@ -40,6 +40,14 @@ namespace YED.Tests
 
         bool queuedRoutineRan;
 
+        IEnumerable<ScheduleMethod> queuedWithParameter(object next)
+        {
+            // Queued in turn with a parameter, while the queue with parameters is being drained.
+            if (next != null) Scheduler.AddEventObjectThreadSafe(queuedWithParameter, null);
+            else Scheduler.AddEventVoidThreadSafe(queued);
+            yield break;
+        }
+
         IEnumerable<ScheduleMethod> queued()
         {
             // Queued in turn from the scheduler's thread, while the queue is being drained.
@@ -58,7 +66,7 @@ namespace YED.Tests
         public void RoutinesQueuedFromAnotherThreadRunAndClosingEndsTheLoop()
         {
             EngFun.engine_open(null, null);
-            Thread other = new Thread(() => { Thread.Sleep(100); Scheduler.AddEventVoidThreadSafe(queued); });
+            Thread other = new Thread(() => { Thread.Sleep(100); Scheduler.AddEventObjectThreadSafe(queuedWithParameter, "again"); });
             other.Start();
 
             Scheduler.StartScheduler(null);
