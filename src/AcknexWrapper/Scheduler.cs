@@ -79,7 +79,7 @@ namespace AcknexWrapper
 			/// </summary>
 			private System.Collections.Generic.IEnumerable<ScheduleMethod> eventIntPtr(System.IntPtr p)
 			{
-				foreach (T eventToAdd in events) {
+				foreach (T eventToAdd in new System.Collections.Generic.List<T>(events)) {
 					EventIntPtr eventIntPtr = (EventIntPtr)(Object)eventToAdd;
 					Scheduler.processIEnumerator(eventIntPtr(p).GetEnumerator());
 				}
@@ -88,7 +88,7 @@ namespace AcknexWrapper
 			
 			private System.Collections.Generic.IEnumerable<ScheduleMethod> eventVar(double p)
 			{
-				foreach (T eventToAdd in events) {
+				foreach (T eventToAdd in new System.Collections.Generic.List<T>(events)) {
 					EventVar eventVar = (EventVar)(Object)eventToAdd;
 					Scheduler.processIEnumerator(eventVar(p).GetEnumerator());
 				}
@@ -97,7 +97,7 @@ namespace AcknexWrapper
 			
 			private System.Collections.Generic.IEnumerable<ScheduleMethod> eventVoid()
 			{
-				foreach (T eventToAdd in events) {
+				foreach (T eventToAdd in new System.Collections.Generic.List<T>(events)) {
 					EventVoid eventVoid = (EventVoid)(Object)eventToAdd;
 					Scheduler.processIEnumerator(eventVoid().GetEnumerator());
 				}
@@ -106,7 +106,7 @@ namespace AcknexWrapper
 			
 			private System.Collections.Generic.IEnumerable<ScheduleMethod> eventOnServer(System.IntPtr str, double id)
 			{
-				foreach (T eventToAdd in events) {
+				foreach (T eventToAdd in new System.Collections.Generic.List<T>(events)) {
 					EventOnServer eventOnServer = (EventOnServer)(Object)eventToAdd;
 					Scheduler.processIEnumerator(eventOnServer(str, id).GetEnumerator());
 				}
