@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Text;
 using System.IO;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 public class TextDatei
@@ -190,8 +192,25 @@ public class Serializer
         VRPGText.ObjectToSerialize objectToSerialize;
         Stream stream = File.Open(filename, FileMode.Open);
         BinaryFormatter bFormatter = new BinaryFormatter();
+        bFormatter.Binder = new SaveDataBinder();
         objectToSerialize = (VRPGText.ObjectToSerialize)bFormatter.Deserialize(stream);
         stream.Close();
         return objectToSerialize;
+    }
+}
+
+/// <summary>
+/// Lets a save file name only the types that ObjectToSerialize is made of; any other type in the
+/// file stops the reading before an object of it is made.
+/// </summary>
+public class SaveDataBinder : SerializationBinder
+{
+    public override Type BindToType(string assemblyName, string typeName)
+    {
+        foreach (Type type in new[] { typeof(VRPGText.ObjectToSerialize), typeof(List<VRPGText.Editor>), typeof(VRPGText.Editor), typeof(VRPGText.Editor[]) })
+        {
+            if (type.FullName == typeName) return type;
+        }
+        throw new SerializationException("The file holds a type that is not part of the save data: " + typeName);
     }
 }
