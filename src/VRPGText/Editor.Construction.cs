@@ -750,7 +750,7 @@ namespace VRPGText
                 {
                     // The map is removed from allMaps before the .yed file is rewritten below, so
                     // the next start does not list it.
-                    if (allMaps[x].Equals(this.mapTree.SelectedNode.Text.Substring(0, mapTree.SelectedNode.Text.Length - 5)))
+                    if (allMaps[x].Equals(this.mapTree.SelectedNode.Text.Substring(0, mapTree.SelectedNode.Text.Length - 4)))
                     {
                         allMaps.RemoveAt(x);
                     }
@@ -775,11 +775,11 @@ namespace VRPGText
                 // All files of the map are deleted. File.Delete does nothing for files that are
                 // not there.
                 System.IO.File.Delete(@yed_Ptr.returnPath() + "\\Maps\\" + this.mapTree.SelectedNode.Text);
-                System.IO.File.Delete(@yed_Ptr.returnPath() + "\\Maps\\" + this.mapTree.SelectedNode.Text.Substring(0, this.mapToChoose.Length - 5) + ".wmp");
-                System.IO.File.Delete(@yed_Ptr.returnPath() + "\\Maps\\" + this.mapTree.SelectedNode.Text.Substring(0, this.mapToChoose.Length - 5) + ".wmb");
-                System.IO.File.Delete(@yed_Ptr.returnPath() + "\\Maps\\" + this.mapTree.SelectedNode.Text.Substring(0, this.mapToChoose.Length - 5) + ".$$m");
-                System.IO.File.Delete(@yed_Ptr.returnPath() + "\\Maps\\" + this.mapTree.SelectedNode.Text.Substring(0, this.mapToChoose.Length - 5) + ".$$w");
-                System.IO.File.Delete(@yed_Ptr.returnPath() + "\\Maps\\" + this.mapTree.SelectedNode.Text.Substring(0, this.mapToChoose.Length - 5) + ".ymp");
+                System.IO.File.Delete(@yed_Ptr.returnPath() + "\\Maps\\" + this.mapTree.SelectedNode.Text.Substring(0, this.mapToChoose.Length - 4) + ".wmp");
+                System.IO.File.Delete(@yed_Ptr.returnPath() + "\\Maps\\" + this.mapTree.SelectedNode.Text.Substring(0, this.mapToChoose.Length - 4) + ".wmb");
+                System.IO.File.Delete(@yed_Ptr.returnPath() + "\\Maps\\" + this.mapTree.SelectedNode.Text.Substring(0, this.mapToChoose.Length - 4) + ".$$m");
+                System.IO.File.Delete(@yed_Ptr.returnPath() + "\\Maps\\" + this.mapTree.SelectedNode.Text.Substring(0, this.mapToChoose.Length - 4) + ".$$w");
+                System.IO.File.Delete(@yed_Ptr.returnPath() + "\\Maps\\" + this.mapTree.SelectedNode.Text.Substring(0, this.mapToChoose.Length - 4) + ".ymp");
                 mapTree.SelectedNode.Remove();
                 // The .yed file is rewritten with the shortened list. At startup, any .ymp missing
                 // from this list is deleted.
