@@ -712,8 +712,6 @@ namespace VRPGText
 		private void fuckingTestToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 
-			Stream myStream;
-
 			string savingFile = "";
 
 			SaveFileDialog saveFileDialog1 = new SaveFileDialog();
@@ -724,12 +722,7 @@ namespace VRPGText
 
 			if (saveFileDialog1.ShowDialog() == DialogResult.OK)
 			{
-
-				if ((myStream = saveFileDialog1.OpenFile()) != null)
-				{
-					savingFile = saveFileDialog1.FileName;
-					myStream.Close();
-				}
+				savingFile = saveFileDialog1.FileName;
 			}
 		}
 
