@@ -46,18 +46,35 @@ namespace VRPGText
 
 		public Editor_Object (Editor_Object object_)
 		{
+			gridLine = object_.gridLine;
 			tileList = object_.tileList;
-			tileList = object_.tileList;
-			tileList = object_.tileList;
-			tileList = object_.tileList;
-			tileList = object_.tileList;
-			tileList = object_.tileList;
-			tileList = object_.tileList;
-			tileList = object_.tileList;
-			tileList = object_.tileList;
-			tileList = object_.tileList;
-			tileList = object_.tileList;
-			tileList = object_.tileList;
+			entityList = object_.entityList;
+			mapContainer = object_.mapContainer;
+			skyAttributes = object_.skyAttributes;
+			mapDesignation = object_.mapDesignation;
+			mapMusic = object_.mapMusic;
+			musicVolume = object_.musicVolume;
+			enviSound = object_.enviSound;
+			enviVolume = object_.enviVolume;
+			encounterFrequency = object_.encounterFrequency;
+			encounter_On = object_.encounter_On;
+			enemyGroup = object_.enemyGroup;
+			size = object_.size;
+			customSizeX = object_.customSizeX;
+			customSizeY = object_.customSizeY;
+			ground = object_.ground;
+			skyTexture = object_.skyTexture;
+			suncolor = object_.suncolor;
+			ambientcolor = object_.ambientcolor;
+			sunlight = object_.sunlight;
+			ambientlight = object_.ambientlight;
+			sunlight_pan = object_.sunlight_pan;
+			sunlight_roll = object_.sunlight_roll;
+			sunlight_tilt = object_.sunlight_tilt;
+			fog_Color = object_.fog_Color;
+			fog_Begin = object_.fog_Begin;
+			fog_End = object_.fog_End;
+			fogcolor = object_.fogcolor;
 		}
 
 		public Editor_Object(string mapDesignation, List<string> mapContainer, string size)
