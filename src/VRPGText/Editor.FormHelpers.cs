@@ -930,11 +930,11 @@ namespace VRPGText
                         }
 
                         // A value of -1 or lower means no prepared rotation. The pan is applied
-                        // after addNewTile, so the stored tile keeps the pan the entity had before
-                        // this override.
+                        // after addNewTile, so the stored tile is given the same pan here.
                         if (Editor.preparedDouble > -1)
                         {
                             Editor.thisEntity.pan = Editor.preparedDouble;
+                            editor.current_Map_Object.tileList[editor.current_Map_Object.tileList.Count - 1].pan = Editor.preparedDouble;
                         }
 
                         break;
