@@ -175,8 +175,8 @@ namespace VRPGText
 						Vector v = Vec.ToVector(vector);
 						Vector vTest = null;
 						// Only hits within ±0.5 of the current layer height count as placements on
-						// this layer. Any other hit falls to the else branch, which writes into
-						// vTest while it is still null.
+						// this layer. Any other hit falls to the else branch, which gives vTest a
+						// zero vector.
 						if (v.Z <= zero_level + 0.5 && v.Z >= zero_level - 0.5)
 						{
 
@@ -197,12 +197,6 @@ namespace VRPGText
 							my = ((int)(100 * snapetest.Y)) / 100;
 
 
-
-							// Keys take the form "x-y" (for example "37-12") and map to the layer
-							// height. Dictionary-style Add throws if the same cell is added twice
-							// without being removed first.
-							metaModelCreate.Add(mx + "-" + my, (int)zero_level);
-
 							if (squareTileFlyingModel != null)
 							{
 								// XNow == 0 marks a preview that was never placed, so there is no
@@ -221,7 +215,8 @@ namespace VRPGText
 								else
 								{
 									// The key is rebuilt from the integer casts of the old X and
-									// Y, so it matches the "x-y" key written by the Add above.
+									// Y, so it matches the "x-y" key the Add below wrote on the
+									// previous pass.
 									metaModelCreate.Remove((int)squareTileFlyingModel.X + "-" + (int)squareTileFlyingModel.Y);
 									Model currentCube = (Model)squareTileFlyingModel.Clone();
 									currentCube.X = mx;
@@ -233,10 +228,14 @@ namespace VRPGText
 								}
 
 							}
+							// Keys take the form "x-y" (for example "37-12") and map to the layer
+							// height. The old cell's key is removed above first, so Add does not
+							// throw when the mouse stays on the same cell.
+							metaModelCreate.Add(mx + "-" + my, (int)zero_level);
 						}
 						else
 						{
-
+							vTest = new Vector();
 							vTest.X = 0;
 							vTest.Y = 0;
 							vTest.Z = 0;
@@ -1102,7 +1101,6 @@ namespace VRPGText
 #if OTHER_ENGINE_API
 		private IEnumerable<ScheduleMethod> removeFlyingEntity()
 		{
-			flyingEntity.ent_remove();
 			Entity tmpEnt_;
 			tmpEnt_ = flyingEntity;
 			flyingEntity = null;
