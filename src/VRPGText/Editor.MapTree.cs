@@ -186,9 +186,8 @@ namespace VRPGText
                 {
                 });
             }
-            // The returned sequence is never enumerated here, so nothing in assignSkyTexture runs
-            // from this call.
-            assignSkyTexture();
+            // The sky assignment runs as part of this routine, step by step.
+            foreach (ScheduleMethod step in assignSkyTexture()) yield return step;
             
         }
 
@@ -1087,8 +1086,8 @@ namespace VRPGText
                     i++;
                 }
                 // This repeats while both ends were found and narrows the list between the first
-                // and second nodes. A scan that finds no match sets first or second to null and
-                // breaks, but both flags stay true.
+                // and second nodes. A scan that finds no match sets first or second to null,
+                // clears its flag and breaks, which ends the repetition.
                 while (true)
                 {
                     if (firstSequenceArea && secondSequenceArea)
@@ -1111,6 +1110,7 @@ namespace VRPGText
                                 if (last.DistanceBetween(algorithm[i]) >= (collisionBoxWidth / 2))
                                 {
                                     first = null;
+                                    firstSequenceArea = false;
                                     algorithm = Algorithm.removeEntitiesBetweenNodes(algorithm, first, second);
                                     i = 0;
                                     break;
@@ -1135,6 +1135,7 @@ namespace VRPGText
                                 if (newD.DistanceBetween(algorithm[i]) >= (collisionBoxWidth / 2))
                                 {
                                     second = null;
+                                    secondSequenceArea = false;
                                     algorithm = Algorithm.removeEntitiesBetweenNodes(algorithm, first, second);
                                     i = 0;
                                     break;
@@ -1190,8 +1191,9 @@ namespace VRPGText
             yield return method(() =>
             {
                 int d = 0;
+                int bottomCount = bottomRight.Count;
 
-                while (d < bottomRight.Count)
+                while (d < bottomCount)
                 {
                     try
                     {
@@ -1270,8 +1272,8 @@ namespace VRPGText
                         // Each new tile takes the bottom multiplier at index d, while top and
                         // middle are shared by every tile in this batch.
                         tile.sizeMultiplierBottom = bottomRight[d];
-                        // The bottom multiplier is appended back onto the list being iterated, so
-                        // the count grows by one each pass while d also grows by one.
+                        // The bottom multiplier is appended back onto the list being iterated;
+                        // the loop runs only over the entries it had when it began.
                         bottomRight.Add(tile.sizeMultiplierBottom);
 
                         if (Editor_Input.sizes.SelectedIndex == 0)
@@ -2088,9 +2090,8 @@ namespace VRPGText
                 initializedMap = true;
                 algorithm.Clear();
                 Object[] list9 = FindObjectsXYR(newD, (marker.collisionBoxWidth / 2), 1000, ObjectType.Entity);
-                // Slot 4 of the search result holds the next hit; the search repeats until none is
-                // left. An entity without skills[25] of 128 or 4 is never re-searched, so the loop
-                // does not end.
+                // Slot 4 of the search result holds the next hit; the search repeats after every
+                // hit until none is left.
                 while (list9[4] != null)
                 {
                     ent = list9[4] as EngineObject;
@@ -2102,8 +2103,8 @@ namespace VRPGText
                         N.y = (int)N.entity.Y;
                         algorithm.Add(N);
                         ent.LIGHT = true;
-                        list9 = FindObjectsXYR(newD, (marker.collisionBoxWidth / 2), 1000, ObjectType.Entity);
                     }
+                    list9 = FindObjectsXYR(newD, (marker.collisionBoxWidth / 2), 1000, ObjectType.Entity);
                 }
                 if (figures)
                     resizeFigures(first, second);
@@ -2114,9 +2115,10 @@ namespace VRPGText
         private IEnumerable<ScheduleMethod> redeleteEntity()
         {
             // The entity list is rebuilt from the loaded schema; the same objects are shared, not
-            // copied.
+            // copied. The schema's list is read before the clear, as it may be the same list.
+            List<Editor_Entity> schemaEntities = new List<Editor_Entity>(currentMap_Schema.Editor_Object_Save.entityList);
             current_Map_Object.entityList.Clear();
-            foreach (Editor_Entity entity in currentMap_Schema.Editor_Object_Save.entityList)
+            foreach (Editor_Entity entity in schemaEntities)
             {
                 Editor_Entity objSchema = entity;
                 current_Map_Object.entityList.Add(objSchema);
@@ -2372,8 +2374,8 @@ namespace VRPGText
                         N.y = (int)N.entity.Y;
                         algorithm.Add(N);
                         ent.LIGHT = true;
-                        list9 = FindObjectsXYR(marker, (marker.collisionBoxWidth / 2), 1000, ObjectType.Entity);
                     }
+                    list9 = FindObjectsXYR(marker, (marker.collisionBoxWidth / 2), 1000, ObjectType.Entity);
                 }
                 if (figures)
                     resizeFigures(first, second);
