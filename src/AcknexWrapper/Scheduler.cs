@@ -841,7 +841,6 @@ namespace AcknexWrapper
 					foreach (ScheduleEventObjectPair eventObject in objectFunctionsToAdd) {
 						AddEventObject(eventObject.eventObject, eventObject.parameter);
 					}
-					objectFunctionsToAdd.Clear();
 				}
 				AddToScheduleList(LateScheduleList, LateAddToScheduleList);
 				AddToScheduleList(LatestScheduleList, LatestAddToScheduleList);
