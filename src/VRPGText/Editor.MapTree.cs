@@ -449,9 +449,9 @@ namespace VRPGText
                     ymap yMAP = DeserializeXmlToYMAP(yed_Ptr.returnPath() + "\\" + "Maps" + "\\" + allMaps[i] + ".ymp");
                     Editor_Object objSchema = yMAP.Editor_Object_Save;
 
-                    // The container name at the node's tree depth marks the map as belonging to
-                    // the selected container; mapContainer must have at least Level + 1 entries.
-                    if (objSchema.mapContainer[mapTree.SelectedNode.Level].Equals(mapTree.SelectedNode.Text))
+                    // A map belongs to the selected container when its mapContainer starts with
+                    // the container's path; a map in a shallower container has fewer entries.
+                    if (objSchema.mapContainer.Take(mapTree.SelectedNode.Level + 1).SequenceEqual(SaveNodes(mapTree.SelectedNode)))
                     {
                         // The .wmp, .wmb, .$$m, .$$w and .ymp files of each matching map are all
                         // deleted.
