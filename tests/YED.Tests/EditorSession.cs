@@ -217,6 +217,19 @@ namespace YED.Tests
             return workspace;
         }
 
+        /// <summary>
+        /// Writes the sample's 0001_Town map under the name given, in the containers given, and
+        /// lists it in the project if it is not listed yet.
+        /// </summary>
+        public static void WriteMap(string workspace, string name, params string[] containers)
+        {
+            string maps = Path.Combine(workspace, "Sample", "Maps");
+            string town = File.ReadAllText(Path.Combine(RepositoryRoot(), "stubs", "workspace", "Sample", "Maps", "0001_Town.ymp"));
+            File.WriteAllText(Path.Combine(maps, name + ".ymp"), town.Replace("0001_Town", name).Replace("<string>World</string>", string.Concat(containers.Select(c => "<string>" + c + "</string>"))));
+            string project = File.ReadAllText(Path.Combine(maps, "Sample.yed"));
+            if (!project.Contains("<string>" + name + "</string>")) File.WriteAllText(Path.Combine(maps, "Sample.yed"), project.Replace("</YMAP_LIST>", "<string>" + name + "</string></YMAP_LIST>"));
+        }
+
         static string RepositoryRoot()
         {
             string directory = AppDomain.CurrentDomain.BaseDirectory;

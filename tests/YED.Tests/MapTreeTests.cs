@@ -64,12 +64,10 @@ namespace YED.Tests
             // World\North goes with its own map alone: the map in World and the one in
             // Dungeon\North stay.
             string workspace = EditorSession.NewWorkspace();
+            EditorSession.WriteMap(workspace, "0001_Town", "World", "North");
+            EditorSession.WriteMap(workspace, "0002_Farm", "World");
+            EditorSession.WriteMap(workspace, "0003_Cave", "Dungeon", "North");
             string maps = Path.Combine(workspace, "Sample", "Maps");
-            string town = File.ReadAllText(Path.Combine(maps, "0001_Town.ymp"));
-            File.WriteAllText(Path.Combine(maps, "0001_Town.ymp"), town.Replace("<string>World</string>", "<string>World</string><string>North</string>"));
-            File.WriteAllText(Path.Combine(maps, "0002_Farm.ymp"), town.Replace("0001_Town", "0002_Farm"));
-            File.WriteAllText(Path.Combine(maps, "0003_Cave.ymp"), town.Replace("0001_Town", "0003_Cave").Replace("<string>World</string>", "<string>Dungeon</string><string>North</string>"));
-            File.WriteAllText(Path.Combine(maps, "Sample.yed"), File.ReadAllText(Path.Combine(maps, "Sample.yed")).Replace("<string>0001_Town</string>", "<string>0001_Town</string><string>0002_Farm</string><string>0003_Cave</string>"));
             using (EditorSession session = new EditorSession(workspace: workspace))
             {
                 session.OnForm(() => session.Editor.mapTree.SelectedNode = session.Editor.mapTree.Nodes[0].Nodes[0]);

@@ -22,11 +22,8 @@ namespace YED.Tests
 
             // A map in World\North listed before a map in World itself.
             string workspace = EditorSession.NewWorkspace();
-            string maps = Path.Combine(workspace, "Sample", "Maps");
-            string town = File.ReadAllText(Path.Combine(maps, "0001_Town.ymp"));
-            File.WriteAllText(Path.Combine(maps, "0002_Farm.ymp"), town.Replace("0001_Town", "0002_Farm"));
-            File.WriteAllText(Path.Combine(maps, "0001_Town.ymp"), town.Replace("<string>World</string>", "<string>World</string><string>North</string>"));
-            File.WriteAllText(Path.Combine(maps, "Sample.yed"), File.ReadAllText(Path.Combine(maps, "Sample.yed")).Replace("<string>0001_Town</string>", "<string>0001_Town</string><string>0002_Farm</string>"));
+            EditorSession.WriteMap(workspace, "0001_Town", "World", "North");
+            EditorSession.WriteMap(workspace, "0002_Farm", "World");
             using (EditorSession session = new EditorSession(workspace: workspace))
             {
                 Assert.Equal("North 0002_Farm.ymp", session.OnForm(() => string.Join(" ", session.Editor.mapTree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text))));
